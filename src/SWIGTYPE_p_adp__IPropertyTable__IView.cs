@@ -1,0 +1,28 @@
+namespace Autodesk.Adp {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Holds a native pointer only; this wrapper never frees it.
+/// </summary>
+public class SWIGTYPE_p_adp__IPropertyTable__IView {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// futureUse is ignored.
+  /// </summary>
+  internal SWIGTYPE_p_adp__IPropertyTable__IView(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_adp__IPropertyTable__IView() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_adp__IPropertyTable__IView obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,28 @@
+namespace Autodesk.Adp {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Holds a native pointer only; nothing is freed when this is collected.
+/// </summary>
+public class SWIGTYPE_p_adp__core__StringPointer {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// futureUse is not read.
+  /// </summary>
+  internal SWIGTYPE_p_adp__core__StringPointer(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_adp__core__StringPointer() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_adp__core__StringPointer obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
