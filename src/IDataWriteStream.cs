@@ -45,12 +45,12 @@ public class IDataWriteStream : IDataWriter {
   /// The origin is passed as its int value, so the order of teStreamPosition must match the native
   /// enumeration.
   /// </summary>
-  public virtual ulong wseek(long iOffset, IDataWriteStream.teStreamPosition eOrigin) {
+  public virtual ulong wseek(long iOffset, teStreamPosition eOrigin) {
     ulong ret = adp_csharpPINVOKE.IDataWriteStream_wseek(swigCPtr, iOffset, (int)eOrigin);
     return ret;
   }
 
-  public virtual ulong wfind(long iOffset, IDataWriteStream.teStreamPosition eOrigin) {
+  public virtual ulong wfind(long iOffset, teStreamPosition eOrigin) {
     ulong ret = adp_csharpPINVOKE.IDataWriteStream_wfind(swigCPtr, iOffset, (int)eOrigin);
     return ret;
   }

@@ -1,1 +1,4 @@
 using IDesign;
+
+namespace IDesign {
+}
