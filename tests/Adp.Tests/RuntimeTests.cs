@@ -1,0 +1,146 @@
+using Autodesk.Adp;
+using Xunit;
+
+namespace Adp.Tests;
+
+public class RuntimeTests {
+  static IntPtr Ptr(ITag tag) => ITag.getCPtr(tag).Handle;
+
+  static uint Tags(IRuntime runtime) {
+    var stats = new Statistics();
+    runtime.statistics(stats);
+    return stats._nTags;
+  }
+
+  [Fact]
+  public void RuntimeDataModel() {
+    var rt = IDataServices.make();
+    var wall = rt.make("Wall");
+    Assert.Equal(Ptr(wall), Ptr(rt.lookup("Wall")));
+
+    var node = INode.make(rt, wall, "w1", "North wall", "exterior", 0);
+    Assert.Equal("North wall", node.name());
+    Assert.Equal("exterior", node.role());
+    Assert.Equal(Ptr(wall), Ptr(node.type()));
+    Assert.Equal(Ptr(node.tag()), Ptr(INode.to(rt.lookup("w1")).tag()));
+
+    var position = IAttribute.make(rt, "position", IAttribute.eType.eScalar, 3);
+    Assert.Equal(IAttribute.eType.eScalar, IAttribute.to(position.tag()).type());
+    Assert.Equal(3u, position.dim());
+
+    var data = IData.make(rt, position.tag(), "w1.points", "points", "survey.csv");
+    Assert.True(data.resize(4));
+    Assert.Equal(4u, data.height());
+    Assert.Equal(48u, data.bytes());
+    Assert.True(data.resize(6));
+    Assert.Equal(6u, data.height());
+    Assert.Equal(72u, data.bytes());
+    Assert.Equal("points", data.role());
+    Assert.Equal("survey.csv", data.source());
+    Assert.Equal(Ptr(position.tag()), Ptr(data.trait()));
+
+    var link = ILink.make(rt, node.tag(), "host");
+    Assert.Equal(Ptr(node.tag()), Ptr(ILink.to(link.tag()).target()));
+    Assert.Equal("host", link.role());
+
+    var graph = IGraphable.to(node.tag());
+    var kid = IConnectable.to(data.tag());
+    Assert.True(graph.connect(kid));
+    Assert.Equal(1u, graph.children());
+    Assert.Equal(Ptr(node.tag()), Ptr(kid.parent()));
+    Assert.Equal(Ptr(data.tag()), Ptr(node.data("points")));
+
+    var other = IDataServices.make();
+    var copy = IClonable.to(data.tag()).clone(other);
+    Assert.Equal(Ptr(copy), Ptr(other.lookup("w1.points")));
+    Assert.Equal(72u, IData.to(copy).bytes());
+    Assert.Null(IData.to(copy).type());
+    Assert.NotEqual(Ptr(data.tag()), Ptr(IClonable.to(data.tag()).clone(rt)));
+
+    Assert.Equal(6u, Tags(rt));
+    Assert.True(rt.reset());
+    Assert.Equal(0u, Tags(rt));
+    Assert.Equal(1u, Tags(other));
+    IDataServices.destroy(other);
+    IDataServices.destroy(rt);
+  }
+
+  [Fact]
+  public void ToOfAnotherKindGivesNull() {
+    var rt = IDataServices.make();
+    var plain = rt.make("plain");
+    var node = INode.make(rt, plain, "n").tag();
+    var data = IData.make(rt, plain, "d").tag();
+    var attr = IAttribute.make(rt, "a", IAttribute.eType.eDouble).tag();
+    var construct = IConstruct.make(rt, "c", "shape", node).tag();
+    var sampler = ISampler.make(rt, "s", construct, IAttribute.eType.eDouble, 2).tag();
+    Assert.Null(IEval.make(rt, sampler, attr));
+    var eval = IEval.make(rt, attr, sampler).tag();
+    var def = IDefinition.make(rt, "def").tag();
+    var table = IPropertyTable.make(rt, "table");
+
+    Assert.Null(INode.to(data));
+    Assert.Null(IData.to(node));
+    Assert.Null(IAttribute.to(sampler));
+    Assert.Null(IConstruct.to(attr));
+    Assert.Null(ISampler.to(construct));
+    Assert.Null(IEval.to(def));
+    Assert.Null(IDefinition.to(eval));
+    Assert.Null(ILink.to(node));
+    Assert.Null(IGraphable.to(data));
+    Assert.Null(IConnectable.to(plain));
+    Assert.Null(IClonable.to(plain));
+    Assert.Null(IDataSourceBinding.to(node));
+    Assert.Null(IPropertyArray.view(table));
+    Assert.Null(IPropertyTable.view(INode.to(node)));
+    Assert.NotNull(IPropertyTable.view(table));
+    Assert.Equal(Ptr(node), Ptr(IConstruct.to(construct).impl()));
+    Assert.Equal("shape", IConstruct.to(construct).role());
+    Assert.Equal(Ptr(eval), Ptr(IEval.to(eval).tag()));
+  }
+
+  [Fact]
+  public void TakenNameIsRefused() {
+    var rt = IDataServices.make();
+    var type = rt.make("type");
+    var node = INode.make(rt, type, "taken");
+    Assert.Null(rt.make("taken"));
+    Assert.Null(INode.make(rt, type, "taken"));
+    Assert.Null(IData.make(rt, type, "taken"));
+    Assert.Null(IAttribute.make(rt, "taken", IAttribute.eType.eInt32, 1));
+    Assert.Null(IDefinition.make(rt, "taken"));
+    Assert.Null(IPropertyPrimitive.make(rt, "taken", new byte[] { 1, 0, 0, 0 }, IDesignProperty.teValueType.eInt32));
+    Assert.Null(IPropertyMap.make(rt, "type", IDesignProperty.teValueType.eString, IDesignProperty.teValueType.eInt32));
+
+    Assert.False(rt.rename(type, "taken"));
+    Assert.True(rt.rename(type, "kind"));
+    Assert.Null(rt.lookup("type"));
+    Assert.Equal(Ptr(type), Ptr(node.type()));
+    Assert.True(rt.destroy(node.tag()));
+    Assert.False(rt.destroy(node.tag()));
+    Assert.NotNull(IData.make(rt, type, "taken"));
+  }
+
+  [Fact]
+  public void ResetDropsEveryTagAndTheGraph() {
+    var rt = IDataServices.make();
+    var a = INode.make(rt, null, "a");
+    var b = INode.make(rt, null, "b");
+    var ga = IGraphable.to(a.tag());
+    var gb = IGraphable.to(b.tag());
+    Assert.True(ga.connect(IConnectable.to(b.tag())));
+    Assert.False(gb.connect(IConnectable.to(a.tag())));
+    Assert.False(IGraphable.to(INode.make(rt, null, "c").tag()).connect(IConnectable.to(b.tag())));
+    Assert.True(ga.disconnect(IConnectable.to(b.tag())));
+    Assert.False(ga.disconnect(IConnectable.to(b.tag())));
+    Assert.Null(IConnectable.to(b.tag()).parent());
+    Assert.True(ga.connect(IConnectable.to(b.tag())));
+
+    Assert.Equal(3u, Tags(rt));
+    Assert.True(rt.reset());
+    Assert.Equal(0u, Tags(rt));
+    Assert.Null(rt.lookup("a"));
+    Assert.NotNull(INode.make(rt, null, "a"));
+    Assert.Throws<ArgumentNullException>(() => rt.statistics(null));
+  }
+}
