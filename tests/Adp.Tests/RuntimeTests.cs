@@ -143,4 +143,80 @@ public class RuntimeTests {
     Assert.NotNull(INode.make(rt, null, "a"));
     Assert.Throws<ArgumentNullException>(() => rt.statistics(null));
   }
+
+  [Fact]
+  public void DataLinesThroughViewsAndTheSourceBinding() {
+    var rt = IDataServices.make();
+    var ids = IAttribute.make(rt, "ids", IAttribute.eType.eInt32, 2).tag();
+    var data = IData.make(rt, ids, "d");
+    Assert.True(data.cache("abcdefgh12345678xy", IData.array()));
+    var lines = IDataSourceBinding.to(data.tag());
+    Assert.Equal(8u, lines.width());
+    Assert.Equal(3u, lines.height());
+    Assert.Equal("12345678", lines.data(1));
+    Assert.Equal("xy", lines.data(2));
+    Assert.Equal("", lines.data(3));
+    Assert.Equal(0u, lines.bytes(3));
+    Assert.Equal(1u, lines.block(512));
+    Assert.Equal(8u, lines.offset(513));
+    Assert.True(lines.caching());
+
+    lines.grow(10);
+    Assert.Equal(104u, lines.footprint());
+    Assert.Equal(80, rt.compactify());
+    Assert.Equal(24u, lines.footprint());
+    Assert.Equal(0u, lines.watermark(7));
+    Assert.Equal(7u, lines.watermark(9));
+    Assert.True(lines.reset());
+    Assert.False(lines.caching());
+
+    var view = IData.view();
+    Assert.True(data.cache(view));
+    var copy = IData.make(rt, ids, "copy");
+    Assert.True(copy.update(view));
+    Assert.Equal("12345678", IDataSourceBinding.to(copy.tag()).data(1));
+    var node = INode.make(rt, null, "n");
+    Assert.Null(node.self());
+    Assert.True(node.self(view));
+    Assert.Equal(24u, IData.to(node.self(false)).bytes());
+    IData.destroy(view);
+    Assert.True(data.append(2));
+    Assert.Equal(5u, lines.height());
+  }
+
+  [Fact]
+  public void BoundRuntimeSurvivesSaveLoadAndIsIncluded() {
+    string path = PackageTests.TempPath("runtime.adp");
+    var package = PackageTests.Create(path);
+    Assert.Null(IDataServices.get(package));
+    var rt = IDataServices.get(package, true);
+    Assert.Equal(IRuntime.getCPtr(rt).Handle, IRuntime.getCPtr(IDataServices.get(package)).Handle);
+    Assert.False(IDataServices.bind(IDataServices.make(), package));
+    var normal = IAttribute.make(rt, "normal", IAttribute.eType.eDouble, 3).tag();
+    IData.make(rt, normal, "normals", "n").cache("up", null);
+    INode.make(rt, null, "scratch");
+    var binding = IRuntimeBinding.to(rt);
+    Assert.Null(IRuntimeBinding.to(IDataServices.make()));
+    Assert.Equal(IDesignPackage.getCPtr(package).Handle, IDesignPackage.getCPtr(binding.package()).Handle);
+    binding.mayBeCleaned("scratch");
+    binding.clean();
+    Assert.Null(rt.lookup("scratch"));
+    package.save(new PackageFile(path));
+
+    var loaded = IDataServices.get(PackageTests.Load(path));
+    var normals = IData.to(loaded.lookup("normals"));
+    Assert.Equal("n", normals.role());
+    Assert.Equal("up", IDataSourceBinding.to(normals.tag()).data(0));
+    Assert.Equal(24u, normals.bytes());
+    Assert.Equal(Ptr(loaded.lookup("normal")), Ptr(normals.type()));
+
+    var fresh = IDataServices.make();
+    INode.make(rt, null, "mine");
+    INode.make(fresh, null, "normal");
+    Assert.True(IDataServices.include(fresh, package));
+    Assert.NotNull(INode.to(fresh.lookup("normal")));
+    Assert.NotNull(fresh.lookup("mine"));
+    Assert.Null(IData.to(fresh.lookup("normals")).trait());
+    using (new ILock()) Assert.Equal(3u, Tags(fresh));
+  }
 }
