@@ -29,6 +29,8 @@ public class GeometryTests {
     Assert.Equal(4u, positions.read("dest"));
     Assert.Equal(3u, positions.read("dest", 1));
     Assert.Equal(2u, positions.read("dest", 1, 3));
+    buffer.update();
+    Assert.Equal(new[] { -1f, -2f, 0f, 4f, 5f, 9f }, Box(buffer));
     vertices.next();
     Assert.Equal(12u, vertices.current().stride());
     Assert.Equal(0u, vertices.current().vertices());
@@ -52,6 +54,42 @@ public class GeometryTests {
     Assert.Null(mesh.current());
   }
 
+  static float[] Box(VertexBuffer buffer) {
+    var box = new float_array(6);
+    buffer.bbox(box.cast());
+    return Enumerable.Range(0, 6).Select(box.getitem).ToArray();
+  }
+
+  static float[] Floats(SWIGTYPE_p_float p, int n) =>
+      Enumerable.Range(0, n).Select(float_array.frompointer(p).getitem).ToArray();
+
+  static readonly List<float_array> Kept = new();   // the proxies only keep the pointers
+
+  static SWIGTYPE_p_float Point(params float[] values) {
+    var a = new float_array(values.Length);
+    for (int i = 0; i < values.Length; i++) a.setitem(i, values[i]);
+    lock (Kept) Kept.Add(a);
+    return a.cast();
+  }
+
+  [Fact]
+  public void ShapeProxiesKeepTheirFields() {
+    var line = new LineProxy { _pOrigin = Point(1, 2, 3), _pDirection = Point(0, 0, 1) };
+    Assert.Equal(new[] { 1f, 2f, 3f }, Floats(line._pOrigin, 3));
+    Assert.Equal(new[] { 0f, 0f, 1f }, Floats(line._pDirection, 3));
+    var oval = new OvalProxy { _pLeft = Point(-4, 0, 0), _pDirection = Point(1, 0, 0), _fRadius = 2.5f };
+    Assert.Equal(new[] { -4f, 0f, 0f }, Floats(oval._pLeft, 3));
+    Assert.Equal(new[] { 1f, 0f, 0f }, Floats(oval._pDirection, 3));
+    Assert.Equal(2.5f, oval._fRadius);
+    var ellipse = new EllipseProxy { _pCenter = Point(5, 6, 0), _fMajor = 3, _fMinor = 1, _fRotation = 0.5f };
+    Assert.Equal(new[] { 5f, 6f, 0f }, Floats(ellipse._pCenter, 3));
+    Assert.Equal(new[] { 3f, 1f, 0.5f }, new[] { ellipse._fMajor, ellipse._fMinor, ellipse._fRotation });
+    var rectangle = new RectangleProxy { _pLowerLeft = Point(7, 8, 9), _fWidth = 4, _fHeight = 2, _fRotation = 1.5f };
+    Assert.Equal(new[] { 7f, 8f, 9f }, Floats(rectangle._pLowerLeft, 3));
+    Assert.Equal(new[] { 4f, 2f, 1.5f }, new[] { rectangle._fWidth, rectangle._fHeight, rectangle._fRotation });
+    Assert.Null(new LineProxy()._pOrigin);
+  }
+
   [Fact]
   public void SourceOfMissingFileKeepsTheEntries() {
     var buffer = Buffer(VertexBuffer.tLayout.eP);
@@ -71,6 +109,8 @@ public class GeometryTests {
     var buffer = Buffer(VertexBuffer.tLayout.ePNC);
     var vertices = new VertexEnumerator(buffer);
     vertices.begin();
+    Assert.True(vertices.current().source(FileOf(1f, 1f, 1f, 2f, 3f, 4f)));
+    Assert.Equal(new[] { 1f, 1f, 1f, 2f, 3f, 4f }, Box(buffer));
     vertices.next();
     Assert.True(vertices.remove());
     Assert.Equal(2u, vertices.streams());
@@ -81,9 +121,10 @@ public class GeometryTests {
     Assert.Equal(8u, vertices.add().stride());
     Assert.Null(vertices.add());
     vertices.begin();
-    vertices.next();
+    Assert.True(vertices.remove());
+    Assert.Equal(new float[6], Box(buffer));
     Assert.Equal(12u, vertices.current().stride());
-    Assert.Equal(4u, vertices.streams());
+    Assert.Equal(3u, vertices.streams());
 
     var indices = new IndexEnumerator(buffer);
     indices.add(IndexStream.tSemantic.eLines);
