@@ -27,15 +27,32 @@ public class ReportingTests {
   }
 
   [Fact]
-  public void LongMessagesAreCutToTheMaximum() {
-    string path = PackageTests.TempPath("cut.log");
-    reporting_Services.ReportToFile(path);
+  public void MessagesAndJournalGoIntoResourcesCutToTheMaximum() {
+    string path = PackageTests.TempPath("report.adp");
+    var package = PackageTests.Create(path);
+    var folder = package.createComponent("Level 1", "Floor").toDesignFolder();
+    reporting_Services.ReportToWriter(folder.createResource("log", "text/plain").createDataWriter());
+    reporting_Services.JournalToWriter(folder.createResource("journal", "text/plain").createDataWriter());
+    var sink = Service.getISink();
     reporting_Services.SetMaxEncodedBytes(6);
-    Service.getISink().info("abcdefghij");
-    Service.getISink().info("abcdeé");  // é takes two bytes: it is dropped whole
+    Service.enableJournal(true);
+    sink.warning("abcdefghij", 5, 2);
+    sink.info("abcde\u00e9");  // the last character takes two bytes: it is dropped whole
+    sink.journal("package opened", 1);
+    Service.enableJournal(false);
     reporting_Services.SetMaxEncodedBytes(0);
-    Service.getISink().info("abcdefghij");
-    Assert.Equal(new[] { "info: abcdef", "info: abcde", "info: abcdefghij" }, File.ReadAllLines(path));
+    sink.error("abcdefghij");
+    package.save(new PackageFile(path));
+
+    var loaded = PackageTests.Load(path).findComponentByName("Level 1", "Floor").toDesignFolder();
+    Assert.Equal("warning code=5 tid=2: abcdef\ninfo: abcde\nerror: abcdefghij\n", Read(loaded.findResourceByName("log")));
+    Assert.Equal("journal tid=1: packag\n", Read(loaded.findResourceByName("journal")));
+  }
+
+  static string Read(IDesignResource resource) {
+    var buffer = new byte[4096];
+    uint n = resource.createDataReader().read(buffer, (uint)buffer.Length);
+    return System.Text.Encoding.UTF8.GetString(buffer, 0, (int)n);
   }
 
   [Fact]
