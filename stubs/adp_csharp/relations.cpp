@@ -181,6 +181,73 @@ API Obj* CSharp_IDesignAssetService_findRelatedResourceByType(Obj*, Obj* a, cons
 API Obj* CSharp_IDesignAssetService_findRelatedEntityByType(Obj*, Obj* a, const char* t) { return related(a, "entity", t, true); }
 API Obj* CSharp_IDesignAssetService_findRelatedSegmentByType(Obj*, Obj* a, const char* t) { return related(a, "segment", t, true); }
 
+// A related resource is made in the asset's folder (a component or segment is its own folder) by
+// the tree's own call, so its name rules hold.
+extern "C" Obj* CSharp_IDesignFolder_createResource__SWIG_1(Obj* f, const char* name, const char* type);
+
+static Obj* createRelated(Obj* a, const char* name, const char* type, const char* rel) {
+  if (!rel) { throwNull("spzRelType"); return nullptr; }
+  if (!*rel) { throwArg("a relationship needs a type", "spzRelType"); return nullptr; }
+  if (!isAsset(a)) return nullptr;
+  Obj* r = CSharp_IDesignFolder_createResource__SWIG_1(a->kind == "component" || a->kind == "segment" ? a : a->parent, name, type);
+  if (r) a->links.push_back({rel, r});
+  return r;
+}
+
+API Obj* CSharp_IDesignAsset_createRelatedResource(Obj* a, const char* n, const char* t, const char* r) { return createRelated(a, n, t, r); }
+API Obj* CSharp_IDesignAssetService_createRelatedResource__SWIG_0(Obj*, Obj* a, const char* n, const char* t, const char* r, long long) {
+  return createRelated(a, n, t, r);
+}
+API Obj* CSharp_IDesignAssetService_createRelatedResource__SWIG_1(Obj*, Obj* a, const char* n, const char* t, const char* r) {
+  return createRelated(a, n, t, r);
+}
+
+// ---- thumbnails: a link of the thumbnail type from the asset or the package to a resource ---------
+static std::string thumbType() { return prefix() + "package/package-v1/thumbnail"; }
+
+static Obj* thumbOf(Obj* src) {
+  if (src)
+    for (auto& l : src->links)
+      if (l.first == thumbType()) return l.second;
+  return nullptr;
+}
+
+static void setThumb(Obj* src, Obj* res) {
+  if (!src) return;
+  src->links.erase(std::remove_if(src->links.begin(), src->links.end(),
+      [](const std::pair<std::string, Obj*>& l) { return l.first == thumbType(); }), src->links.end());
+  if (res && (res->kind == "resource" || res->kind == "entity") && packageOf(res) == packageOf(src))
+    src->links.push_back({thumbType(), res});
+}
+
+API Obj* CSharp_IDesignPackage_createThumbnail(Obj* p, const char* type) {
+  if (!type) { throwNull("spzType"); return nullptr; }
+  return addKid(p, "resource", "thumbnail", type);
+}
+API void CSharp_IDesignPackage_packageThumbnail__SWIG_0(Obj* p, Obj* res) { setThumb(p, res); }
+API Obj* CSharp_IDesignPackage_packageThumbnail__SWIG_1(Obj* p) { return thumbOf(p); }
+API void CSharp_IDesignAsset_thumbnail__SWIG_0(Obj* a, Obj* res) { setThumb(a, res); }
+API Obj* CSharp_IDesignAsset_thumbnail__SWIG_1(Obj* a) { return thumbOf(a); }
+API void CSharp_IDesignAssetService_thumbnail__SWIG_0(Obj*, Obj* a, Obj* res) { setThumb(a, res); }
+API Obj* CSharp_IDesignAssetService_thumbnail__SWIG_1(Obj*, Obj* a) { return thumbOf(a); }
+
+// Moves the resource into the asset's folder (kept where it is when the name is taken there) and
+// makes it the asset's thumbnail.
+API void CSharp_IDesignAssetService_moveThumbnail(Obj*, Obj* a, Obj* res) {
+  if (!isAsset(a) || !res || !res->parent || packageOf(res) != packageOf(a)) return;
+  Obj* to = a->kind == "component" || a->kind == "segment" ? a : a->parent;
+  bool taken = false;
+  for (Obj* k : to->kids) taken |= k != res && (k->kind == "resource" || k->kind == "entity") && k->name == res->name;
+  auto& from = res->parent->kids;
+  auto it = std::find(from.begin(), from.end(), res);
+  if (!taken && it != from.end() && to != res->parent) {
+    from.erase(it);
+    res->parent = to;
+    to->kids.push_back(res);
+  }
+  setThumb(a, res);
+}
+
 // ---- URIs: /<kind>/<guid> -------------------------------------------------------------------
 static std::string uriOf(Obj* a) { return "/" + a->kind + "/" + guidText(a->guid); }
 
