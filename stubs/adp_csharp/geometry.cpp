@@ -220,13 +220,17 @@ API Obj* CSharp_Mesh_add(Obj* m, unsigned nDegree) {
 DELETE(Mesh)
 
 API Obj* CSharp_PolygonSet_idx(Obj* p) { return p->kids.empty() ? nullptr : p->kids[0]; }
+// The attributes are a tag of a runtime (kind "tag", parent the runtime while it is not destroyed).
+static bool isTag(Obj* t) { return t && t->kind == "tag" && t->parent && t->parent->kind == "dataruntime"; }
 API BOOL CSharp_PolygonSet_decorate(Obj* p, Obj* pTag) {
-  if (!pTag) return false;
+  if (!isTag(pTag)) return false;
   p->links.clear();
   p->links.push_back({"attributes", pTag});
   return true;
 }
-API Obj* CSharp_PolygonSet_attributes(Obj* p) { return p->links.empty() ? nullptr : p->links[0].second; }
+API Obj* CSharp_PolygonSet_attributes(Obj* p) {
+  return p->links.empty() || !isTag(p->links[0].second) ? nullptr : p->links[0].second;
+}
 DELETE(PolygonSet)
 
 // ---- shape proxies: the caller's float memory (float_array.cast()) and plain floats -------------

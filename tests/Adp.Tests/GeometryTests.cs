@@ -48,6 +48,13 @@ public class GeometryTests {
     Assert.Equal(IndexStream.tSemantic.eTris, set.idx().semantic());
     Assert.Equal(3u, set.idx().write("abcdefghijklmnop", 3));
     Assert.Equal(1u, set.idx().primitives());
+    var rt = IDataServices.make();
+    var finish = rt.make("Finish");
+    Assert.True(set.decorate(finish));
+    Assert.False(set.decorate(null));
+    Assert.Equal(ITag.getCPtr(finish).Handle, ITag.getCPtr(set.attributes()).Handle);
+    Assert.True(rt.destroy(finish));
+    Assert.Null(set.attributes());
     mesh.begin();
     Assert.Equal(IndexStream.tSemantic.eTris, mesh.current().idx().semantic());
     mesh.next();
