@@ -602,3 +602,98 @@ API void CSharp_IRuntimeBinding_clean(Obj* rt) {
   for (Obj* t : gone) dropTag(t);
 }
 DELETE(IRuntimeBinding)
+
+// ---- an item written through a resource's writer and read back through its reader -------------
+// A record: "ADPI", then the length of the rest, then the item's kind, name, attrs, references
+// (type and name of the tag referred to) and bytes, every text as its length and its bytes; lengths
+// are 4 bytes, little-endian. Reading resolves the references by name in the reading runtime.
+static const char kMagic[4] = {'A', 'D', 'P', 'I'};
+
+static void put32(std::vector<unsigned char>& b, size_t n) {
+  for (int i = 0; i < 4; i++) b.push_back((unsigned char)(n >> (8 * i)));
+}
+static void put(std::vector<unsigned char>& b, const std::string& s) {
+  put32(b, s.size());
+  b.insert(b.end(), s.begin(), s.end());
+}
+
+namespace {
+struct Cursor {
+  const std::vector<unsigned char>& b;
+  size_t at, end;
+  bool ok = true;
+  size_t get32() {
+    if (at + 4 > end) return ok = false, 0;
+    size_t n = 0;
+    for (int i = 0; i < 4; i++) n |= (size_t)b[at++] << (8 * i);
+    return n;
+  }
+  std::string get() {
+    size_t n = get32();
+    if (!ok || n > end - at) return ok = false, "";
+    at += n;
+    return std::string(b.begin() + (at - n), b.begin() + at);
+  }
+};
+}
+
+static bool isStream(Obj* s) { return s && s->kind == "datastream" && s->parent && s->attr("~open") != "0"; }
+
+API BOOL CSharp_IDataServices_write(Obj* pWriter, Obj* pId) {
+  if (!isStream(pWriter) || !isTag(pId)) return false;
+  std::vector<unsigned char> body;
+  put(body, pId->type);
+  put(body, pId->name);
+  put32(body, pId->attrs.size());
+  for (auto& a : pId->attrs) put(body, a.first), put(body, a.second);
+  std::vector<std::pair<std::string, Obj*>> refs;
+  for (auto& l : pId->links)
+    if (l.first != "child" && l.first != "self") refs.push_back(l);
+  put32(body, refs.size());
+  for (auto& l : refs) put(body, l.first), put(body, l.second->name);
+  put(body, std::string(pId->bytes.begin(), pId->bytes.end()));
+  std::vector<unsigned char> rec(kMagic, kMagic + 4);
+  put32(rec, body.size());
+  rec.insert(rec.end(), body.begin(), body.end());
+
+  auto& d = pWriter->parent->bytes;
+  size_t at = std::min((size_t)pWriter->num("~wpos"), d.size());
+  if (d.size() < at + rec.size()) d.resize(at + rec.size());
+  std::copy(rec.begin(), rec.end(), d.begin() + at);
+  pWriter->attrs["~wpos"] = std::to_string(at + rec.size());
+  return true;
+}
+
+// The next record read makes its item again under its name; null when malformed or the name is
+// taken (the record is read all the same).
+API Obj* CSharp_IDataServices_read(Obj* pRT, Obj* pReader) {
+  if (!isRt(pRT) || !isStream(pReader)) return nullptr;
+  auto& d = pReader->parent->bytes;
+  Cursor c{d, std::min((size_t)pReader->num("~rpos"), d.size()), d.size()};
+  if (c.end - c.at < 8 || memcmp(&d[c.at], kMagic, 4) != 0) return nullptr;
+  c.at += 4;
+  size_t n = c.get32();
+  if (n > c.end - c.at) return nullptr;
+  c.end = c.at + n;
+  pReader->attrs["~rpos"] = std::to_string(c.end);
+  std::string kind = c.get(), name = c.get();
+  std::map<std::string, std::string> attrs;
+  for (size_t i = c.get32(); c.ok && i > 0; i--) {
+    std::string k = c.get();
+    attrs[k] = c.get();
+  }
+  std::vector<std::pair<std::string, std::string>> refs;
+  for (size_t i = c.get32(); c.ok && i > 0; i--) {
+    std::string type = c.get();
+    refs.push_back({type, c.get()});
+  }
+  std::string bytes = c.get();
+  if (!c.ok) return nullptr;
+  Obj* t = newTag(pRT, name.c_str(), kind);
+  if (!t) return nullptr;
+  t->attrs = attrs;
+  t->bytes.assign(bytes.begin(), bytes.end());
+  for (auto& r : refs)
+    if (Obj* to = findTag(pRT, r.second)) t->links.push_back({r.first, to});
+  return t;
+}

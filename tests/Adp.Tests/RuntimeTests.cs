@@ -57,6 +57,22 @@ public class RuntimeTests {
     Assert.Null(IData.to(copy).type());
     Assert.NotEqual(Ptr(data.tag()), Ptr(IClonable.to(data.tag()).clone(rt)));
 
+    var resource = PackageTests.Create(PackageTests.TempPath("items.adp"))
+        .createComponent("Level 1", "Floor").toDesignFolder().createResource("items.bin", "application/octet-stream");
+    var writer = resource.createDataWriter();
+    Assert.True(IDataServices.write(writer, position.tag()));
+    Assert.True(IDataServices.write(writer, data.tag()));
+    var fresh = IDataServices.make();
+    var reader = resource.createDataReader();
+    var readPosition = IDataServices.read(fresh, reader);
+    var read = IData.to(IDataServices.read(fresh, reader));
+    Assert.Equal(3u, IAttribute.to(readPosition).dim());
+    Assert.Equal(Ptr(read.tag()), Ptr(fresh.lookup("w1.points")));
+    Assert.Equal(Ptr(readPosition), Ptr(read.type()));
+    Assert.Equal(6u, read.height());
+    Assert.Equal("survey.csv", read.source());
+    Assert.Null(IDataServices.read(fresh, reader));
+
     Assert.Equal(6u, Tags(rt));
     Assert.True(rt.reset());
     Assert.Equal(0u, Tags(rt));
@@ -116,9 +132,21 @@ public class RuntimeTests {
     Assert.True(rt.rename(type, "kind"));
     Assert.Null(rt.lookup("type"));
     Assert.Equal(Ptr(type), Ptr(node.type()));
+    var resource = PackageTests.Create(PackageTests.TempPath("taken.adp"))
+        .createComponent("Level 1", "Floor").toDesignFolder().createResource("items.bin", "application/octet-stream");
+    var writer = resource.createDataWriter();
+    Assert.True(IDataServices.write(writer, node.tag()));
+    Assert.True(IDataServices.write(writer, type));
+    var reader = resource.createDataReader();
+    Assert.Null(IDataServices.read(rt, reader));
+    Assert.Null(IDataServices.read(rt, reader));
     Assert.True(rt.destroy(node.tag()));
     Assert.False(rt.destroy(node.tag()));
-    Assert.NotNull(IData.make(rt, type, "taken"));
+    var again = IDataServices.read(rt, resource.createDataReader());
+    Assert.Equal(Ptr(again), Ptr(rt.lookup("taken")));
+    Assert.Equal(Ptr(type), Ptr(INode.to(again).type()));
+    resource.createDataWriter().write("junk-junk", 9);
+    Assert.Null(IDataServices.read(IDataServices.make(), resource.createDataReader()));
   }
 
   [Fact]
