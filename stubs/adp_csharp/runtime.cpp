@@ -37,8 +37,10 @@ static Obj* newTag(Obj* rt, const char* name, const std::string& item) {
   if (name) {
     n = name;
   } else {
-    do n = "#" + std::to_string(rt->num("~next") + 1), rt->attrs["~next"] = n.substr(1);
-    while (findTag(rt, n));
+    do {
+      rt->attrs["~next"] = std::to_string(rt->num("~next") + 1);
+      n = "#" + rt->attrs["~next"];
+    } while (findTag(rt, n));
   }
   if (findTag(rt, n)) return nullptr;
   return addKid(rt, "tag", n, item);

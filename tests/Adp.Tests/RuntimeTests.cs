@@ -153,10 +153,11 @@ public class RuntimeTests {
   public void ResetDropsEveryTagAndTheGraph() {
     var rt = IDataServices.make();
     var a = INode.make(rt, null, "a");
-    var b = INode.make(rt, null, "b");
+    var b = INode.make(rt, null, "b", "B", "leaf");
     var ga = IGraphable.to(a.tag());
     var gb = IGraphable.to(b.tag());
     Assert.True(ga.connect(IConnectable.to(b.tag())));
+    Assert.Equal(Ptr(b.tag()), Ptr(a.node("leaf")));
     Assert.False(gb.connect(IConnectable.to(a.tag())));
     Assert.False(IGraphable.to(INode.make(rt, null, "c").tag()).connect(IConnectable.to(b.tag())));
     Assert.True(ga.disconnect(IConnectable.to(b.tag())));
@@ -189,6 +190,11 @@ public class RuntimeTests {
     Assert.Equal(8u, lines.offset(513));
     Assert.True(lines.caching());
 
+    Assert.Equal(0, rt.watermark(5));
+    var stats = new Statistics();
+    rt.statistics(stats);
+    Assert.Equal(5u, stats._nWatermark);
+    Assert.Equal(1u, stats._nCachingKb);
     lines.grow(10);
     Assert.Equal(104u, lines.footprint());
     Assert.Equal(80, rt.compactify());
