@@ -113,3 +113,151 @@ DELETE(IDesignSegment)
 ITERATOR(IDesignResource)
 ITERATOR(IDesignEntity)
 ITERATOR(IDesignSegment)
+
+// ---- GUID lookups on the package ----------------------------------------------------------------
+static Obj* byGuid(Obj* pkg, Obj* rGUID, const std::string& kind) {
+  if (!pkg) { throwNull("pIPackage"); return nullptr; }
+  if (!rGUID) { throwNull("rGUID"); return nullptr; }
+  Obj* o = findByGuid(pkg, rGUID->guid, kind);
+  return o || kind != "resource" ? o : findByGuid(pkg, rGUID->guid, "entity");  // an entity is a resource
+}
+
+API Obj* CSharp_IDesignPackage_findSegmentByGUID(Obj* pkg, Obj* rGUID) { return byGuid(pkg, rGUID, "segment"); }
+API Obj* CSharp_IDesignPackage_findResourceByGUID(Obj* pkg, Obj* rGUID) { return byGuid(pkg, rGUID, "resource"); }
+API Obj* CSharp_IDesignPackage_findEntityByGUID(Obj* pkg, Obj* rGUID) { return byGuid(pkg, rGUID, "entity"); }
+
+// ---- the component service: the package's calls, and moving a component to another package ------
+Obj* createComponent(Obj* pkg, const char* name, const char* cls);
+extern "C" {
+Obj* CSharp_IDesignPackage_enumerateComponents(Obj* pkg);
+Obj* CSharp_IDesignPackage_findComponentByName(Obj* pkg, const char* name, const char* cls);
+Obj* CSharp_IDesignPackage_findComponentsByClass(Obj* pkg, const char* cls);
+Obj* CSharp_IDesignPackage_findComponentsByName(Obj* pkg, const char* name);
+Obj* CSharp_IDesignPackage_findRelatedComponentByType(Obj* pkg, const char* type);
+}
+
+static bool isPackage(Obj* p) {
+  if (!p) throwNull("pIPackage");
+  return p != nullptr;
+}
+
+// Drops the links of o's subtree that point outside it (they would cross packages).
+static void keepInside(Obj* o, Obj* top) {
+  o->links.erase(std::remove_if(o->links.begin(), o->links.end(), [top](const std::pair<std::string, Obj*>& l) {
+    for (Obj* p = l.second; p; p = p->parent)
+      if (p == top) return false;
+    return true;
+  }), o->links.end());
+  for (Obj* k : o->kids) keepInside(k, top);
+}
+
+API Obj* CSharp_IDesignComponentService_createComponent(Obj*, Obj* pkg, const char* name, const char* cls) {
+  return createComponent(pkg, name, cls);
+}
+API void CSharp_IDesignComponentService_destroyComponent(Obj*, Obj* c) {
+  if (c && c->kind == "component") destroyObj(c);
+}
+API void CSharp_IDesignComponentService_moveComponent(Obj*, Obj* pkg, Obj* c) {
+  if (!pkg || pkg->kind != "package" || !c || c->kind != "component" || packageOf(c) == pkg || !packageOf(c)) return;
+  destroyObj(c);  // detaches it from its package and drops that package's links to it
+  keepInside(c, c);
+  c->parent = pkg;
+  pkg->kids.push_back(c);
+}
+API Obj* CSharp_IDesignComponentService_enumerateComponents(Obj*, Obj* pkg) {
+  return pkg ? CSharp_IDesignPackage_enumerateComponents(pkg) : nullptr;
+}
+API Obj* CSharp_IDesignComponentService_findComponentByName(Obj*, Obj* pkg, const char* name, const char* cls) {
+  return isPackage(pkg) ? CSharp_IDesignPackage_findComponentByName(pkg, name, cls) : nullptr;
+}
+API Obj* CSharp_IDesignComponentService_findComponentsByClass(Obj*, Obj* pkg, const char* cls) {
+  return isPackage(pkg) ? CSharp_IDesignPackage_findComponentsByClass(pkg, cls) : nullptr;
+}
+API Obj* CSharp_IDesignComponentService_findComponentsByName(Obj*, Obj* pkg, const char* name) {
+  return isPackage(pkg) ? CSharp_IDesignPackage_findComponentsByName(pkg, name) : nullptr;
+}
+API Obj* CSharp_IDesignComponentService_findComponentByGUID(Obj*, Obj* pkg, Obj* rGUID) {
+  return byGuid(pkg, rGUID, "component");
+}
+API Obj* CSharp_IDesignComponentService_findRelatedComponentByType(Obj*, Obj* pkg, const char* type) {
+  return isPackage(pkg) ? CSharp_IDesignPackage_findRelatedComponentByType(pkg, type) : nullptr;
+}
+DELETE(IDesignComponentService)
+
+// ---- the segment, entity and resource services: the folder's calls, and destroy/move by object ---
+static void destroyKind(Obj* o, bool (*fits)(Obj*)) {
+  if (fits(o)) destroyObj(o);
+}
+static bool isSegment(Obj* o) { return o && o->kind == "segment"; }
+static bool isEntity(Obj* o) { return o && o->kind == "entity"; }
+static bool isPlainFolder(Obj* o) { return o && o->kind == "folder"; }
+
+API Obj* CSharp_IDesignSegmentService_createSegment(Obj*, Obj* f, const char* name) { return create(f, "segment", name, "", false); }
+API void CSharp_IDesignSegmentService_destroySegment(Obj*, Obj* s) { destroyKind(s, isSegment); }
+API void CSharp_IDesignSegmentService_moveSegment(Obj*, Obj* f, Obj* s) {
+  if (isSegment(s)) moveInto(f, s);
+}
+API Obj* CSharp_IDesignSegmentService_enumerateSegments(Obj*, Obj* f) { return enumerate(f, "segment"); }
+API Obj* CSharp_IDesignSegmentService_findSegmentByName(Obj*, Obj* f, const char* name) {
+  if (!f) { throwNull("pIFolder"); return nullptr; }
+  return findByName(f, "segment", name);
+}
+API Obj* CSharp_IDesignSegmentService_findSegmentByGUID(Obj*, Obj* pkg, Obj* rGUID) { return byGuid(pkg, rGUID, "segment"); }
+DELETE(IDesignSegmentService)
+
+API Obj* CSharp_IDesignEntityService_createEntity__SWIG_0(Obj*, Obj* f, const char* name, const char* type, long long) {
+  return create(f, "entity", name, type, true);
+}
+API Obj* CSharp_IDesignEntityService_createEntity__SWIG_1(Obj*, Obj* f, const char* name, const char* type) {
+  return create(f, "entity", name, type, true);
+}
+API void CSharp_IDesignEntityService_destroyEntity__SWIG_0(Obj*, Obj* f, const char* name) { destroyByName(f, "entity", name); }
+API void CSharp_IDesignEntityService_destroyEntity__SWIG_1(Obj*, Obj* e) { destroyKind(e, isEntity); }
+API void CSharp_IDesignEntityService_moveEntity(Obj*, Obj* f, Obj* e) {
+  if (isEntity(e)) moveInto(f, e);
+}
+API Obj* CSharp_IDesignEntityService_enumerateEntities(Obj*, Obj* f) { return enumerate(f, "entity"); }
+API Obj* CSharp_IDesignEntityService_findEntityByName(Obj*, Obj* f, const char* name) {
+  if (!f) { throwNull("pIFolder"); return nullptr; }
+  return findByName(f, "entity", name);
+}
+API Obj* CSharp_IDesignEntityService_findEntitiesByType(Obj*, Obj* f, const char* type) {
+  if (!f) { throwNull("pIFolder"); return nullptr; }
+  return findByType(f, "entity", type);
+}
+API Obj* CSharp_IDesignEntityService_findEntityByGUID(Obj*, Obj* pkg, Obj* rGUID) { return byGuid(pkg, rGUID, "entity"); }
+DELETE(IDesignEntityService)
+
+API Obj* CSharp_IDesignResourceService_createResource__SWIG_0(Obj*, Obj* f, const char* name, const char* type, long long) {
+  return create(f, "resource", name, type, true);
+}
+API Obj* CSharp_IDesignResourceService_createResource__SWIG_1(Obj*, Obj* f, const char* name, const char* type) {
+  return create(f, "resource", name, type, true);
+}
+API void CSharp_IDesignResourceService_destroyResource__SWIG_0(Obj*, Obj* f, const char* name) { destroyByName(f, "resource", name); }
+API void CSharp_IDesignResourceService_destroyResource__SWIG_1(Obj*, Obj* r) { destroyKind(r, isResource); }
+API void CSharp_IDesignResourceService_moveResource(Obj*, Obj* f, Obj* r) {
+  if (isResource(r)) moveInto(f, r);
+}
+API Obj* CSharp_IDesignResourceService_enumerateResources(Obj*, Obj* f) { return enumerate(f, "resource"); }
+API Obj* CSharp_IDesignResourceService_findResourceByName(Obj*, Obj* f, const char* name) {
+  if (!f) { throwNull("pIFolder"); return nullptr; }
+  return findByName(f, "resource", name);
+}
+API Obj* CSharp_IDesignResourceService_findResourceByGUID(Obj*, Obj* pkg, Obj* rGUID) { return byGuid(pkg, rGUID, "resource"); }
+API Obj* CSharp_IDesignResourceService_findResourcesByType(Obj*, Obj* f, const char* type) {
+  if (!f) { throwNull("pIFolder"); return nullptr; }
+  return findByType(f, "resource", type);
+}
+API Obj* CSharp_IDesignResourceService_createFolder(Obj*, Obj* f, const char* name) { return create(f, "folder", name, "", false); }
+API void CSharp_IDesignResourceService_destroyFolder__SWIG_0(Obj*, Obj* f, const char* name) { destroyByName(f, "folder", name); }
+API void CSharp_IDesignResourceService_destroyFolder__SWIG_1(Obj*, Obj* f) { destroyKind(f, isPlainFolder); }
+API void CSharp_IDesignResourceService_moveFolder(Obj*, Obj* to, Obj* f) {
+  if (isPlainFolder(f)) moveInto(to, f);
+}
+API Obj* CSharp_IDesignResourceService_enumerateFolders(Obj*, Obj* f) { return enumerate(f, "folder"); }
+API Obj* CSharp_IDesignResourceService_findFolderByName(Obj*, Obj* f, const char* name) {
+  if (!f) { throwNull("pIFolder"); return nullptr; }
+  return findByName(f, "folder", name);
+}
+DELETE(IDesignResourceService)

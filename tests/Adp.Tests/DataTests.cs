@@ -57,9 +57,10 @@ public class DataTests {
 
     var stream = resource.createDataReadStream();
     Assert.Equal(5ul, stream.rseek(50, teStreamPosition.eBegin));
-    Assert.False(stream.fill(buffer, 2));
     Assert.Equal(0ul, stream.rseek(-50, teStreamPosition.eCurrent));
     Assert.True(stream.fill(buffer, 2));
+    Assert.False(stream.fill(buffer, 4));
+    Assert.Equal(2ul, stream.rseek(2, teStreamPosition.eBegin));
     Assert.True(stream.closeForRead());
     Assert.Equal(0u, stream.read(buffer, 2));
     Assert.True(stream.openForRead());
@@ -69,6 +70,7 @@ public class DataTests {
   [Fact]
   public void StreamWritesAtItsOwnPositionAndTruncates() {
     var resource = NewResource(PackageTests.Create(PackageTests.TempPath("stream.adp")));
+    resource.createDataWriter().write("earlier content", 15);
     var writer = resource.createDataWriter();
     Assert.Equal(3u, writer.write("abcdef", 3));
     Assert.Equal(2u, writer.write("xy", 10));
