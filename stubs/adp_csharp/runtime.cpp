@@ -93,8 +93,12 @@ static Obj* newRuntime() { return temp(root(), "dataruntime"); }
 
 API Obj* CSharp_IDataServices_make() { return newRuntime(); }
 
+API BOOL CSharp_IRuntime_reset(Obj* rt);
+
+// Drops the runtime's tags, then the runtime.
 API void CSharp_IDataServices_destroy(Obj* rt) {
   if (!isRt(rt)) return;
+  CSharp_IRuntime_reset(rt);
   if (rt->parent == root()) {
     auto& v = root()->temps;
     v.erase(std::remove(v.begin(), v.end(), rt), v.end());

@@ -78,7 +78,7 @@ public class RuntimeTests {
     Assert.Equal(0u, Tags(rt));
     Assert.Equal(1u, Tags(other));
     IDataServices.destroy(other);
-    IDataServices.destroy(rt);
+    Assert.Null(IData.to(copy));
   }
 
   [Fact]
