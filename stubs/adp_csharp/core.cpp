@@ -55,7 +55,11 @@ long Obj::num(const std::string& k, long d) const {
   return it == attrs.end() ? d : strtol(it->second.c_str(), nullptr, 10);
 }
 
+// Callers on several threads share the runtime's temps (packages, semantics, enumerations).
+static std::mutex tempsLock;
+
 Obj* adopt(Obj* owner, Obj* o) {
+  std::lock_guard<std::mutex> hold(tempsLock);
   o->parent = owner;
   owner->temps.push_back(o);
   return o;
@@ -139,6 +143,7 @@ void destroyObj(Obj* o) {
   // Parked instead of freed: C# wrappers handed out earlier may still hold the pointer.
   o->parent = nullptr;
   static std::vector<Obj*> graveyard;
+  std::lock_guard<std::mutex> hold(tempsLock);
   graveyard.push_back(o);
 }
 

@@ -2,10 +2,13 @@
 // package.cpp: the service broker, package files and semantics, the storage and loading
 // services, and a package with its components. Packages live in the runtime (root()).
 #include "core.hpp"
+#include <mutex>
 
 // ---- broker and services: one object each, living in the runtime -------------------------------
 static Obj* service(const std::string& name) {
   static std::map<std::string, Obj*> services;
+  static std::mutex lock;
+  std::lock_guard<std::mutex> hold(lock);
   Obj*& s = services[name];
   if (!s) s = temp(root(), "service:" + name);
   return s;
