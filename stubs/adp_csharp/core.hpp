@@ -93,3 +93,7 @@ Obj* iterCurrent(Obj* e);
 // An upcast hands back the same object; a delete frees only what new_X made.
 #define UPCAST(X) API Obj* CSharp_##X##Upcast(Obj* o) { return o; }
 #define DELETE(X) API void CSharp_delete_##X(Obj* o) { release(o); }
+
+// Property tables (properties.cpp): a free-standing table `tag` kept (and saved) as a kid of owner,
+// read and written with the IDesignPropertyTable calls.
+Obj* newPropertyTable(Obj* owner, const std::string& tag);
