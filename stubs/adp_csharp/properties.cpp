@@ -268,13 +268,6 @@ DELETE(IDesignPropertyName)
 ITERATOR(IDesignPropertyName)
 
 // ---- tables (an asset is a table of its properties too) ---------------------------------------------
-API char* CSharp_IDesignPropertyTable_kzElement_get() { return dup("Element"); }
-API char* CSharp_IDesignPropertyTable_kzElementVersion_get() { return dup("ElementVersion"); }
-API char* CSharp_IDesignPropertyTable_kzRefinement_get() { return dup("Refinement"); }
-API char* CSharp_IDesignPropertyTable_kzStandard_get() { return dup("Standard"); }
-API char* CSharp_IDesignPropertyTable_kzPartAtom_get() { return dup("PartAtom"); }
-API char* CSharp_IDesignPropertyTable_kzGBXMLType_get() { return dup("gbXML"); }
-
 API Obj* CSharp_IDesignPropertyTable_Cast(Obj* p) { return isTable(p) ? p : nullptr; }
 UPCAST(IDesignPropertyTable)
 DELETE(IDesignPropertyTable)
