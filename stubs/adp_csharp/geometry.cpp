@@ -5,7 +5,8 @@
 
 // ---- vertex buffers -----------------------------------------------------------------------------
 // A buffer belongs to its caller (parent: its package, which does not hold it). Its streams are its
-// kids: "vertexstream" (type P, N, C or T, attr stride) and "indexstream" (attrs semantic, degree).
+// kids: "vertexstream" (type P, N, C or T, attr stride) and "indexstream" (attrs semantic, degree);
+// so is its metadata table.
 struct Buffer : Obj {
   float box[6] = {0, 0, 0, 0, 0, 0};   // min x, y, z, max x, y, z of the positions
   Buffer() : Obj("vertexbuffer") {}
@@ -91,6 +92,10 @@ API void CSharp_VertexBuffer_bbox(Obj* buf, float* pBbox) {
   if (pBbox) memcpy(pBbox, ((Buffer*)buf)->box, sizeof(float) * 6);
 }
 API void CSharp_VertexBuffer_update(Obj* buf) { refresh((Buffer*)buf); }
+API Obj* CSharp_VertexBuffer_metadata(Obj* buf) {
+  auto tables = kidsOf(buf, "metatable");
+  return tables.empty() ? newPropertyTable(buf, "metadata") : tables[0];
+}
 DELETE(VertexBuffer)
 
 // ---- streams: entries of stride() bytes ---------------------------------------------------------

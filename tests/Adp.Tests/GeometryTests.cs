@@ -18,6 +18,8 @@ public class GeometryTests {
     var buffer = Buffer(VertexBuffer.tLayout.ePN);
     Assert.Equal(VertexBuffer.tLayout.ePN, buffer.layout());
     Assert.Equal(IndexStream.tSemantic.eTris, buffer.indexing());
+    buffer.metadata().createProperty("source", IDesignProperty.teValueType.eString).value().data().set("scan 7");
+    Assert.Equal("scan 7", buffer.metadata().findProperty("source").value().data().get());
 
     var vertices = new VertexEnumerator(buffer);
     Assert.Equal(2u, vertices.streams());
