@@ -50,6 +50,10 @@ public class PropertyTests {
     doors.insert(key).data().set(2);
     key.data().set("back");
     doors.insert(key).data().set(1);
+    var holder = level.createProperty("holder", VT.eString).value().data();
+    holder.array("inner", VT.eInt32);
+    holder.map("pairs", VT.eInt32, VT.eString);
+    holder.property().value().toMap().insert(doors.createKey()).data().set(9);
 
     var fittings = level.createPropertyTable("fittings");
     var common = fittings.createPropertyTable("common");
@@ -92,6 +96,9 @@ public class PropertyTests {
     var back = map.createKey();
     back.data().set("back");
     Assert.Equal(1, map.value(back).data().get(ref i));
+    var pairs = loaded.findProperty("holder").value().data().property();
+    Assert.Equal("pairs", pairs.tag());
+    Assert.Equal((VT.eString, 1u), (pairs.value().toMap().keytype(), pairs.value().toMap().count()));
 
     var nested = IDesignPropertyTable.Cast(loaded.findProperty("fittings")).findPropertyTable("kitchen");
     Assert.Equal("oak", nested.findProperty("finish").value().data().get());
@@ -102,5 +109,96 @@ public class PropertyTests {
     var names = length.enumerateNames();
     Assert.Equal(("fr-FR", "longueur"), (names.first().locale(), names.current().data()));
     Assert.Equal(new[] { "height", "rooms", "label" }, Tags(loaded.enumerateProperties()).Take(3));
+  }
+
+  static IDesignComponent Level(string name) =>
+      PackageTests.Create(PackageTests.TempPath(name)).createComponent("Level 1", "Floor");
+
+  [Fact]
+  public void TypedGetOfAnotherTypeIsRefused() {
+    var level = Level("refused.adp");
+    var data = level.createProperty("height", VT.eDouble).value().data();
+    data.set(2.5);
+    int i = 0;
+    float f = 0;
+    Assert.Throws<ApplicationException>(() => data.get(ref i));
+    Assert.Throws<ApplicationException>(() => data.get(ref f));
+    data.set(7);
+    data.set("tall");
+    Assert.Equal("2.5", data.get());
+    data.set("1e3");
+    Assert.Equal("1000", data.get());
+    Assert.Null(level.findProperty("height").value().toArray());
+    Assert.Throws<ArgumentException>(() => level.createProperty("height", VT.eInt32));
+    Assert.Throws<ArgumentException>(() => level.createProperty("", VT.eInt32));
+    level.createProperty("width", VT.eDouble);
+    Assert.Throws<ArgumentException>(() => level.renameProperty("width", "height"));
+    Assert.True(level.renameProperty("width", "depth"));
+    Assert.True(level.removeProperty("depth"));
+    Assert.False(level.removeProperty("depth"));
+    var map = level.createPropertyMap("doors", VT.eString, VT.eInt32).value().toMap();
+    var intKey = level.createPropertyMap("ids", VT.eInt32, VT.eInt32).value().toMap().createKey();
+    Assert.Throws<ArgumentException>(() => map.insert(intKey));
+    Assert.Throws<ArgumentNullException>(() => map.value(null));
+  }
+
+  [Fact]
+  public void ATableSeesItsBaseUntilItOverwrites() {
+    var level = Level("base.adp");
+    var common = level.createPropertyTable("common");
+    common.createProperty("finish", VT.eString).value().data().set("oak");
+    common.createProperty("color", VT.eString).value().data().set("white");
+    var kitchen = level.createPropertyTable("kitchen");
+    kitchen.baseTable(common);
+    kitchen.createProperty("color", VT.eString).value().data().set("red");
+    Assert.Equal("red", kitchen.findProperty("color").value().data().get());
+    Assert.Equal("oak", kitchen.findProperty("finish").value().data().get());
+    Assert.Equal((false, true), (kitchen.isFromBase("color"), kitchen.isFromBase("finish")));
+    Assert.Equal(new[] { "finish" }, Tags(kitchen.enumerateBaseProperties()));
+    Assert.Equal(new[] { "color" }, Tags(kitchen.enumerateProperties()));
+
+    kitchen.findProperty("finish", true).value().data().set("ash");
+    Assert.False(kitchen.isFromBase("finish"));
+    Assert.Equal(2u, kitchen.count());
+    Assert.Equal("oak", common.findProperty("finish").value().data().get());
+    common.baseTable(kitchen);
+    Assert.Null(common.baseTable());
+    Assert.Null(kitchen.findProperty("size"));
+  }
+
+  [Fact]
+  public void ATableIsValidWhenItHoldsEverySchemeTagWithItsType() {
+    var level = Level("scheme.adp");
+    var scheme = level.createPropertyTable("scheme");
+    scheme.createProperty("width", VT.eDouble);
+    scheme.createPropertyTable("fire").createProperty("rating", VT.eString);
+    var wall = level.createPropertyTable("wall");
+    Assert.True(wall.scheme(scheme));
+    Assert.False(wall.validate(null));
+    Assert.Null(wall.valid());
+    wall.createProperty("width", VT.eFloat);
+    wall.createPropertyTable("fire").createProperty("rating", VT.eString);
+    Assert.False(wall.validate(scheme));
+    wall.removeProperty("width");
+    wall.createProperty("width", VT.eDouble);
+    Assert.True(wall.validate(scheme));
+    Assert.NotNull(wall.valid());
+    var derived = level.createPropertyTable("derived");
+    derived.baseTable(wall);
+    Assert.True(derived.validate(scheme));
+    wall.findPropertyTable("fire").removeProperty("rating");
+    Assert.False(wall.validate(scheme));
+  }
+
+  [Fact]
+  public void UnitsFollowTheTableDefaults() {
+    var table = Level("units.adp").createPropertyTable("sizes");
+    Assert.Equal(VT.eDouble, table.defaults(Units.teType.eUMilliMeter));
+    table.defaults(Units.teType.eUMilliMeter, VT.eInt32);
+    Assert.Equal(Units.teType.eUMilliMeter, table.defaults(Units.teGroup.eGLength));
+    var depth = table.createProperty("depth", Units.teGroup.eGLength);
+    Assert.Equal((Units.teType.eUMilliMeter, VT.eInt32), (depth.units(), depth.type()));
+    var area = table.createProperty("area", Units.teType.eUSquareFoot);
+    Assert.Equal((Units.teType.eUSquareFoot, VT.eDouble), (area.units(), area.type()));
   }
 }
