@@ -66,6 +66,7 @@ bool readFileBytes(const std::string& path, std::vector<unsigned char>& out);
 bool writeFileBytes(const std::string& path, const std::vector<unsigned char>& data);
 bool writeToLocator(Obj* loc, const std::vector<unsigned char>& data);
 bool readFromLocator(Obj* loc, std::vector<unsigned char>& data);
+void lockPackageFile(Obj* pkg, bool on);             // files.cpp: ePackageLockOnLoad holds the file
 
 // ZIP archives (zip.cpp).
 struct ZipEntry {

@@ -104,6 +104,7 @@ API Obj* CSharp_IDesignPackageLoadingService_loadPackage(Obj*, Obj* pLocator, Ob
   Obj* pkg = openPackage(pLocator, rSemantics);
   if (!pkg) return nullptr;
   if (!loadPackageBytes(pkg, data)) { throwIO("not a package"); return nullptr; }
+  lockPackageFile(pkg, true);
   return pkg;
 }
 
@@ -117,6 +118,7 @@ API void CSharp_IDesignPackage_update(Obj* pkg) {
 }
 
 API void CSharp_IDesignPackage_unload(Obj* pkg) {
+  lockPackageFile(pkg, false);
   for (Obj* k : pkg->kids) delete k;
   pkg->kids.clear();
   pkg->links.clear();
@@ -124,7 +126,7 @@ API void CSharp_IDesignPackage_unload(Obj* pkg) {
 
 API void CSharp_IDesignPackage_load(Obj* pkg) {
   std::vector<unsigned char> data;
-  if (readFileBytes(pkg->attr("~file"), data)) loadPackageBytes(pkg, data);
+  if (readFileBytes(pkg->attr("~file"), data) && loadPackageBytes(pkg, data)) lockPackageFile(pkg, true);
 }
 
 API long long CSharp_IDesignPackage_resourceMemoryThreshold(Obj* pkg, long long n) {
@@ -137,6 +139,7 @@ Obj* createComponent(Obj* pkg, const char* name, const char* cls) {
   if (!pkg) { throwNull("pIPackage"); return nullptr; }
   if (!name) { throwNull("spzName"); return nullptr; }
   if (!*name) { throwArg("a component needs a name", "spzName"); return nullptr; }
+  if (!(pkg->num("~caps") & 1)) { throwApp("the package is read-only"); return nullptr; }
   return addKid(pkg, "component", name, str(cls));
 }
 
