@@ -304,12 +304,25 @@ bool writeFileBytes(const std::string& path, const std::vector<unsigned char>& d
   return (bool)f;
 }
 
+// A package stream locator ("packagestream", its parent a resource's "datastream"): the package is
+// written at the stream's write position (the data ends with it) and read from its read position.
+static bool streamLocator(Obj* loc) {
+  return loc && loc->kind == "packagestream" && loc->parent && loc->parent->kind == "datastream" && loc->parent->parent;
+}
+
 bool writeToLocator(Obj* loc, const std::vector<unsigned char>& data) {
   if (loc && loc->kind == "packagefile") return writeFileBytes(loc->attr("filename"), data);
-  return false;
+  if (!streamLocator(loc) || loc->attr("~read") == "1") return false;
+  auto& b = loc->parent->parent->bytes;
+  b.resize(std::min<size_t>(loc->parent->num("~wpos"), b.size()));
+  b.insert(b.end(), data.begin(), data.end());
+  return true;
 }
 
 bool readFromLocator(Obj* loc, std::vector<unsigned char>& data) {
   if (loc && loc->kind == "packagefile") return readFileBytes(loc->attr("filename"), data);
-  return false;
+  if (!streamLocator(loc)) return false;
+  auto& b = loc->parent->parent->bytes;
+  data.assign(b.begin() + std::min<size_t>(loc->parent->num("~rpos"), b.size()), b.end());
+  return true;
 }

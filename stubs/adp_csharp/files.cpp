@@ -79,6 +79,40 @@ API Obj* CSharp_opczip_Services_CreatePackageLocator__SWIG_0(const char* zFilena
   return f;
 }
 
+// A stream locator ("packagestream") keeps a resource's data stream as its parent; one made from a
+// read stream ("~read") is never written.
+static Obj* streamLocator(Obj* loc, Obj* stream, bool readOnly, const char* param) {
+  if (!stream || stream->kind != "datastream") {
+    delete loc;
+    if (!stream) throwNull(param);
+    else throwArg("not a resource's data stream", param);
+    return nullptr;
+  }
+  loc->parent = stream;
+  if (readOnly) loc->attrs["~read"] = "1";
+  return loc;
+}
+
+API Obj* CSharp_opczip_Services_CreatePackageLocator__SWIG_1(Obj* rStream) {
+  Obj* loc = streamLocator(new Obj("packagestream"), rStream, false, "rStream");
+  return loc ? adopt(rStream, loc) : nullptr;
+}
+API Obj* CSharp_opczip_Services_CreatePackageLocator__SWIG_2(Obj* rReadStream) {
+  Obj* loc = streamLocator(new Obj("packagestream"), rReadStream, true, "rReadStream");
+  return loc ? adopt(rReadStream, loc) : nullptr;
+}
+
+API Obj* CSharp_new_PackageStream__SWIG_0(Obj* rStream) {
+  return caller(streamLocator(new Obj("packagestream"), rStream, false, "rStream"));
+}
+API Obj* CSharp_new_PackageStream__SWIG_1(Obj* rReadStream) {
+  return caller(streamLocator(new Obj("packagestream"), rReadStream, true, "rReadStream"));
+}
+API Obj* CSharp_PackageStream_getDataStream(Obj* s) { return s->attr("~read") == "1" ? nullptr : s->parent; }
+API Obj* CSharp_PackageStream_getDataReadStream(Obj* s) { return s->parent; }
+UPCAST(PackageStream)
+DELETE(PackageStream)
+
 // ---- identification --------------------------------------------------------------------------
 enum { eFileTypeADP, eFileTypeZip, eFileTypeUnknown };
 
@@ -143,3 +177,66 @@ API BOOL CSharp_opczip_Services_IncludeDefinitionPackages(Obj* pkg, const char* 
 
 // Neither output can be handed in from C# (only null), so there is nothing to fill.
 API void CSharp_opczip_Services_BuildConfiguration(void* rVersion, void* rDetail) {}
+
+// ---- the data services' resource calls -------------------------------------------------------
+static bool isFolder(Obj* o) { return o && (o->kind == "component" || o->kind == "segment" || o->kind == "folder"); }
+
+static Obj* named(Obj* in, const std::string& name, bool resource) {
+  for (Obj* k : in->kids)
+    if (k->name == name && (resource ? k->kind == "resource" || k->kind == "entity" : isFolder(k))) return k;
+  return nullptr;
+}
+
+// The package held in a resource's bytes, opened as a writable package of its own.
+API Obj* CSharp_IDataServices_convert(Obj* res) {
+  if (!res || (res->kind != "resource" && res->kind != "entity")) return nullptr;
+  Obj* pkg = new Obj("package");
+  if (!loadPackageBytes(pkg, res->bytes)) { delete pkg; return nullptr; }
+  pkg->attrs["~caps"] = "1";
+  pkg->attrs["~lock"] = "0";
+  return adopt(root(), pkg);
+}
+
+// A path names the folders from a component down to the resource ("Site/Photos/front.png"). Forced,
+// the missing folders under the component and the resource (of the content type) are created.
+static Obj* resourceAt(Obj* pkg, const char* path, const char* type, bool force) {
+  if (!pkg || pkg->kind != "package" || !path) return nullptr;
+  std::vector<std::string> names;
+  std::string p = path, part;
+  for (size_t at = 0; at <= p.size(); at++) {
+    if (at < p.size() && p[at] != '/') { part += p[at]; continue; }
+    if (!part.empty()) names.push_back(part);
+    part.clear();
+  }
+  if (names.empty()) return nullptr;
+  Obj* in = pkg;
+  for (size_t i = 0; i + 1 < names.size(); i++) {
+    Obj* next = named(in, names[i], false);
+    if (!next && force && isFolder(in) && !named(in, names[i], true)) next = addKid(in, "folder", names[i], "");
+    if (!next) return nullptr;
+    in = next;
+  }
+  Obj* res = named(in, names.back(), true);
+  if (!res && force && isFolder(in) && !named(in, names.back(), false)) res = addKid(in, "resource", names.back(), str(type));
+  return res;
+}
+
+API Obj* CSharp_IDataServices_URItoResource__SWIG_0(Obj* pkg, const char* path, const char* type, BOOL force) {
+  return resourceAt(pkg, path, type, force);
+}
+API Obj* CSharp_IDataServices_URItoResource__SWIG_1(Obj* pkg, const char* path, const char* type) {
+  return resourceAt(pkg, path, type, false);
+}
+API Obj* CSharp_IDataServices_URItoResource__SWIG_2(Obj* pkg, const char* path) { return resourceAt(pkg, path, nullptr, false); }
+
+// A copy in the same folder with its type, saved attributes and bytes, named "<name> (n)".
+API Obj* CSharp_IDataServices_duplicate(Obj* res) {
+  if (!res || (res->kind != "resource" && res->kind != "entity") || !res->parent) return nullptr;
+  std::string name;
+  for (int n = 2; name.empty() || named(res->parent, name, true); n++) name = res->name + " (" + std::to_string(n) + ")";
+  Obj* copy = addKid(res->parent, res->kind, name, res->type);
+  for (auto& a : res->attrs)
+    if (a.first.empty() || a.first[0] != '~') copy->attrs.insert(a);
+  copy->bytes = res->bytes;
+  return copy;
+}

@@ -8,6 +8,54 @@ public class FileTests {
   static readonly IDesignPackageServiceBroker Broker = opczip_Services.Broker();
 
   [Fact]
+  public void PackageSavedIntoAResourceAndLoadedBack() {
+    string path = PackageTests.TempPath("outer.adp");
+    var outer = PackageTests.Create(path);
+    var holder = outer.createComponent("Site", "Campus").toDesignFolder().createResource("inner.adp", "application/zip");
+    var stream = holder.createDataStream();
+    var inner = Broker.requestStorageService().createPackage(new PackageStream(stream), PackageTests.Writable());
+    inner.createComponent("Level 1", "Floor");
+    inner.save(new PackageStream(stream));
+    outer.save(new PackageFile(path));
+
+    var loading = Broker.requestLoadingService();
+    var held = PackageTests.Load(path).findComponentByName("Site", "Campus").toDesignFolder().findResourceByName("inner.adp");
+    var read = new PackageStream(held.createDataReadStream());
+    Assert.Null(read.getDataStream());
+    Assert.Equal(teFileIdentity.eFileTypeADP, opczip_Services.IdentifyPackage(read, null));
+    Assert.NotNull(loading.loadPackage(read, PackageTests.Writable()).findComponentByName("Level 1", "Floor"));
+    Assert.NotNull(IDataServices.convert(held).findComponentByName("Level 1", "Floor"));
+
+    var again = held.createDataStream();
+    inner.createComponent("Level 2", "Floor");
+    inner.save(opczip_Services.CreatePackageLocator(again));
+    var reloaded = loading.loadPackage(opczip_Services.CreatePackageLocator(held.createDataReadStream()), PackageTests.Writable());
+    Assert.NotNull(reloaded.findComponentByName("Level 2", "Floor"));
+    Assert.Equal(0u, ValidationService.ValidateZipFile(new PackageStream(again), teValidationStrategy.eFindAllErrors, teValidationTarget.eZIPAll).errors());
+    Assert.Throws<ArgumentNullException>(() => new PackageStream((IDataStream)null));
+  }
+
+  [Fact]
+  public void ResourcesByPathAndDuplicates() {
+    var package = PackageTests.Create(PackageTests.TempPath("paths.adp"));
+    package.createComponent("Site", "Campus");
+    Assert.Null(IDataServices.URItoResource(package, "Site/Photos/front.png", "image/png"));
+    var made = IDataServices.URItoResource(package, "Site/Photos/front.png", "image/png", true);
+    Assert.Equal("image/png", made.type());
+    Assert.Null(IDataServices.URItoResource(package, "Cellar/front.png", "image/png", true));
+    made.createDataWriter().write("front view", 10);
+    var found = IDataServices.URItoResource(package, "/Site/Photos/front.png");
+    Assert.Equal(made.guid().uuid(false), found.guid().uuid(false));
+
+    var copy = IDataServices.duplicate(found);
+    Assert.NotEqual(made.guid().uuid(false), copy.guid().uuid(false));
+    var again = IDataServices.URItoResource(package, "Site/Photos/" + copy.name());
+    Assert.Equal(10ul, again.length());
+    Assert.Equal(copy.guid().uuid(false), again.guid().uuid(false));
+    Assert.Null(IDataServices.convert(again));
+  }
+
+  [Fact]
   public void CapabilitiesAreValidated() {
     uint caps = opczip_Services.Capabilities();
     Assert.NotEqual(0u, caps & (uint)Semantics.teCapabilities.eWritable);
