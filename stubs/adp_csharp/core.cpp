@@ -95,6 +95,13 @@ Obj* packageOf(Obj* o) {
   return o;
 }
 
+bool refuseReadOnly(Obj* o) {
+  Obj* pkg = packageOf(o);
+  if (!pkg || (pkg->num("~caps") & 1)) return false;
+  throwApp("the package is read-only");
+  return true;
+}
+
 std::vector<Obj*> kidsOf(Obj* o, const std::string& kind) {
   std::vector<Obj*> out;
   if (o)

@@ -53,6 +53,7 @@ void release(Obj* o);                                // delete_X: frees only the
 void destroyObj(Obj* o);                             // detach from parent, drop links to it, free
 Obj* root();                                         // the runtime: holds packages and services
 Obj* packageOf(Obj* o);
+bool refuseReadOnly(Obj* o);                         // pending ApplicationException when o's package isn't writable
 std::vector<Obj*> kidsOf(Obj* o, const std::string& kind);
 void collect(Obj* o, const std::string& kind, std::vector<Obj*>& out);   // whole subtree
 Obj* findByGuid(Obj* top, const unsigned char* g, const std::string& kind = "");

@@ -139,7 +139,7 @@ Obj* createComponent(Obj* pkg, const char* name, const char* cls) {
   if (!pkg) { throwNull("pIPackage"); return nullptr; }
   if (!name) { throwNull("spzName"); return nullptr; }
   if (!*name) { throwArg("a component needs a name", "spzName"); return nullptr; }
-  if (!(pkg->num("~caps") & 1)) { throwApp("the package is read-only"); return nullptr; }
+  if (refuseReadOnly(pkg)) return nullptr;
   return addKid(pkg, "component", name, str(cls));
 }
 

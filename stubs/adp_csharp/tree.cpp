@@ -29,6 +29,7 @@ static Obj* create(Obj* f, const std::string& kind, const char* name, const char
   if (typed && !type) { throwNull("spzType"); return nullptr; }
   if (!*name) { throwArg("a " + kind + " needs a name", "spzName"); return nullptr; }
   if (nameTaken(f, kind, name)) { throwArg("the name " + std::string(name) + " is taken in this folder", "spzName"); return nullptr; }
+  if (refuseReadOnly(f)) return nullptr;
   return addKid(f, kind, name, str(type));
 }
 

@@ -72,6 +72,10 @@ public class FileTests {
     var readOnly = storage.createPackage(new PackageFile(PackageTests.TempPath("ro.adp")),
         opczip_Services.CreatePackageSemantics((uint)Semantics.teCapabilities.eReadOnly));
     Assert.Throws<ApplicationException>(() => readOnly.createComponent("Level 1", "Floor"));
+    var loaded = Broker.requestLoadingService().loadPackage(new PackageFile(ValidationTests.SavedPackage()),
+        opczip_Services.CreatePackageSemantics((uint)Semantics.teCapabilities.eReadOnly));
+    var folder = loaded.enumerateComponents().first().toDesignFolder();
+    Assert.Throws<ApplicationException>(() => folder.createResource("notes", "text/plain"));
     var byDefault = storage.createPackage(new PackageFile(PackageTests.TempPath("rw.adp")),
         opczip_Services.CreatePackageSemantics());
     Assert.NotNull(byDefault.createComponent("Level 1", "Floor"));
