@@ -45,8 +45,9 @@ UPCAST(PackageFile)
 DELETE(PackageFile)
 DELETE(Locator)
 
-static Obj* semantics(Obj* owner, unsigned caps, int lock) {
-  Obj* s = temp(owner, "semantics");
+// Semantics: capabilities, lock behaviour, and its read and write cache behaviours as temps 0 and 1.
+static Obj* semantics(unsigned caps, int lock) {
+  Obj* s = new Obj("semantics");
   s->attrs["caps"] = std::to_string(caps);
   s->attrs["lock"] = std::to_string(lock);
   temp(s, "cachebehavior");
@@ -54,20 +55,13 @@ static Obj* semantics(Obj* owner, unsigned caps, int lock) {
   return s;
 }
 
-API Obj* CSharp_opczip_Services_CreatePackageSemantics__SWIG_0(unsigned caps, int lock) { return semantics(root(), caps, lock); }
-API Obj* CSharp_opczip_Services_CreatePackageSemantics__SWIG_1(unsigned caps) { return semantics(root(), caps, 0); }
-API Obj* CSharp_opczip_Services_CreatePackageSemantics__SWIG_2() { return semantics(root(), 1, 0); }
+API Obj* CSharp_opczip_Services_CreatePackageSemantics__SWIG_0(unsigned caps, int lock) { return adopt(root(), semantics(caps, lock)); }
+API Obj* CSharp_opczip_Services_CreatePackageSemantics__SWIG_1(unsigned caps) { return adopt(root(), semantics(caps, 0)); }
+API Obj* CSharp_opczip_Services_CreatePackageSemantics__SWIG_2() { return adopt(root(), semantics(1, 0)); }
 
 API Obj* CSharp_new_CacheBehavior() { return caller(new Obj("cachebehavior")); }
 DELETE(CacheBehavior)
-API Obj* CSharp_new_Semantics__SWIG_0(unsigned caps, int lock) {
-  Obj* s = caller(new Obj("semantics"));
-  s->attrs["caps"] = std::to_string(caps);
-  s->attrs["lock"] = std::to_string(lock);
-  temp(s, "cachebehavior");
-  temp(s, "cachebehavior");
-  return s;
-}
+API Obj* CSharp_new_Semantics__SWIG_0(unsigned caps, int lock) { return caller(semantics(caps, lock)); }
 API Obj* CSharp_new_Semantics__SWIG_1(unsigned caps, int lock, Obj* rRead, Obj* rWrite) {
   if (!rRead) { throwNull("rReadCacheBehavior"); return nullptr; }
   if (!rWrite) { throwNull("rWriteCacheBehavior"); return nullptr; }
@@ -89,7 +83,6 @@ static Obj* openPackage(Obj* pLocator, Obj* rSemantics) {
   pkg->attrs["~caps"] = rSemantics->attr("caps");
   pkg->attrs["~lock"] = rSemantics->attr("lock");
   if (pLocator && pLocator->kind == "packagefile") pkg->attrs["~file"] = pLocator->attr("filename");
-  pkg->links.clear();
   return pkg;
 }
 
