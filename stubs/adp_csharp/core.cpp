@@ -214,14 +214,20 @@ static int zipLevel(Obj* o) {
 }
 
 static void writeObj(Obj* o, std::ostringstream& m, std::vector<ZipEntry>& entries) {
+  // An asset unprotected for this session only is saved as it was stored: protected (security.cpp).
+  const Obj* stored = o;
+  for (Obj* t : o->temps)
+    if (t->kind == "stored") stored = t;
+  std::map<std::string, std::string> attrs = o->attrs;
+  attrs.insert(stored->attrs.begin(), stored->attrs.end());
   m << "O " << esc(o->kind) << ' ' << guidText(o->guid) << ' ' << esc(o->name) << ' ' << esc(o->type) << '\n';
-  for (auto& a : o->attrs)
+  for (auto& a : attrs)
     if (a.first.empty() || a.first[0] != '~') m << "A " << esc(a.first) << ' ' << esc(a.second) << '\n';
   for (auto& l : o->links) m << "L " << esc(l.first) << ' ' << guidText(l.second->guid) << '\n';
-  if (!o->bytes.empty()) {
+  if (!stored->bytes.empty()) {
     ZipEntry e;
     e.name = "content/" + guidText(o->guid);
-    e.data = o->bytes;
+    e.data = stored->bytes;
     e.level = zipLevel(o);
     m << "B " << esc(e.name) << '\n';
     entries.push_back(std::move(e));

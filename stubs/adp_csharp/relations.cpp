@@ -201,6 +201,7 @@ API Obj* CSharp_IDesignAssetService_createRelatedResource__SWIG_0(Obj*, Obj* a, 
 API Obj* CSharp_IDesignAssetService_createRelatedResource__SWIG_1(Obj*, Obj* a, const char* n, const char* t, const char* r) {
   return createRelated(a, n, t, r);
 }
+DELETE(IDesignAssetService)
 
 // ---- thumbnails: a link of the thumbnail type from the asset or the package to a resource ---------
 static std::string thumbType() { return prefix() + "package/package-v1/thumbnail"; }

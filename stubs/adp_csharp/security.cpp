@@ -3,13 +3,20 @@
 // signing policies (keys and certificates only come from native callers).
 #include "core.hpp"
 #include <ctime>
+#include <algorithm>
 #include <openssl/evp.h>
+#include <openssl/provider.h>
 #include <openssl/rand.h>
 
-enum { kDES = 0x1, k3DES = 0x2, kAES128 = 0x4, kAES192 = 0x8, kAES256 = 0x10 };
+enum { kDES = 0x1, k3DES = 0x2, kAES128 = 0x4, kAES192 = 0x8, kAES256 = 0x10, kRC2_40 = 0x20, kRC2_128 = 0x40,
+       kRC4_40 = 0x80, kRC4_128 = 0x100 };
+enum { kTransient = 0 };   // teProtectionScope.eTransient
 enum { kECB = 0x1, kCBC = 0x2, kCFB1 = 0x8, kCFB8 = 0x10, kCFB64 = 0x20, kCFB128 = 0x40, kOFB = 0x80, kCTR = 0x100 };
 
 static const EVP_CIPHER* cipherFor(int cipher, int mode) {
+  // DES, RC2 and RC4 come from OpenSSL's legacy provider; loading it ends the implicit default.
+  static bool providers = OSSL_PROVIDER_load(nullptr, "legacy") && OSSL_PROVIDER_load(nullptr, "default");
+  (void)providers;
   switch (cipher) {
     case kAES128:
       switch (mode) {
@@ -54,6 +61,28 @@ static const EVP_CIPHER* cipherFor(int cipher, int mode) {
         case kOFB: return EVP_des_ede3_ofb();
       }
       break;
+    case kDES:
+      switch (mode) {
+        case kECB: return EVP_des_ecb();
+        case kCBC: return EVP_des_cbc();
+        case kCFB1: return EVP_des_cfb1();
+        case kCFB8: return EVP_des_cfb8();
+        case kCFB64: return EVP_des_cfb64();
+        case kOFB: return EVP_des_ofb();
+      }
+      break;
+    case kRC2_40:
+    case kRC2_128:
+      switch (mode) {
+        case kECB: return EVP_rc2_ecb();
+        case kCBC: return EVP_rc2_cbc();
+        case kCFB64: return EVP_rc2_cfb64();
+        case kOFB: return EVP_rc2_ofb();
+      }
+      break;
+    case kRC4_40:
+    case kRC4_128:
+      return EVP_rc4();  // a stream cipher: any mode
   }
   return nullptr;
 }
@@ -95,12 +124,29 @@ static bool crypt(const EVP_CIPHER* c, const std::vector<unsigned char>& key, co
   EVP_CIPHER_CTX* ctx = EVP_CIPHER_CTX_new();
   out.assign(in.size() + EVP_CIPHER_block_size(c) + 16, 0);
   int n = 0, m = 0;
-  bool ok = EVP_CipherInit_ex(ctx, c, nullptr, key.data(), iv.empty() ? nullptr : iv.data(), encrypt ? 1 : 0) == 1 &&
+  bool ok = EVP_CipherInit_ex(ctx, c, nullptr, nullptr, nullptr, encrypt ? 1 : 0) == 1 &&
+            EVP_CIPHER_CTX_set_key_length(ctx, (int)key.size()) == 1 &&
+            EVP_CipherInit_ex(ctx, nullptr, nullptr, key.data(), iv.empty() ? nullptr : iv.data(), encrypt ? 1 : 0) == 1 &&
             EVP_CipherUpdate(ctx, out.data(), &n, in.data(), (int)in.size()) == 1 &&
             EVP_CipherFinal_ex(ctx, out.data() + n, &m) == 1;
   EVP_CIPHER_CTX_free(ctx);
   out.resize(ok ? n + m : 0);
   return ok;
+}
+
+// The 40-bit RC2 and RC4 ciphers take 5-byte keys; the others the cipher's own length.
+static int keyLength(int cipher, const EVP_CIPHER* c) {
+  return cipher == kRC2_40 || cipher == kRC4_40 ? 5 : EVP_CIPHER_key_length(c);
+}
+
+// An asset unprotected for this session only keeps its stored form in a temp of kind "stored"
+// (bytes and protection attributes), which its package saves in place of the plain bytes (core.cpp).
+static void dropStored(Obj* asset) {
+  auto& t = asset->temps;
+  auto it = std::find_if(t.begin(), t.end(), [](Obj* o) { return o->kind == "stored"; });
+  if (it == t.end()) return;
+  delete *it;
+  t.erase(it);
 }
 
 static void protect(Obj* asset, const unsigned char* password, int cipher, int mode) {
@@ -109,8 +155,9 @@ static void protect(Obj* asset, const unsigned char* password, int cipher, int m
   std::vector<unsigned char> salt(16), iv(EVP_CIPHER_iv_length(c)), out;
   RAND_bytes(salt.data(), salt.size());
   if (!iv.empty()) RAND_bytes(iv.data(), iv.size());
-  std::vector<unsigned char> key = deriveKey(password, salt, EVP_CIPHER_key_length(c));
+  std::vector<unsigned char> key = deriveKey(password, salt, keyLength(cipher, c));
   if (!crypt(c, key, iv, true, asset->bytes, out)) return;
+  dropStored(asset);
   asset->bytes = out;
   asset->attrs["protected"] = "1";
   asset->attrs["cipher"] = std::to_string(cipher);
@@ -120,12 +167,18 @@ static void protect(Obj* asset, const unsigned char* password, int cipher, int m
   asset->attrs["keycheck"] = keyCheck(key);
 }
 
-static void unprotect(Obj* asset, const unsigned char* password) {
+static void unprotect(Obj* asset, const unsigned char* password, bool persistent) {
   if (!asset || asset->attr("protected") != "1") return;
-  const EVP_CIPHER* c = cipherFor((int)asset->num("cipher"), (int)asset->num("mode"));
-  std::vector<unsigned char> key = deriveKey(password, unhex(asset->attr("salt")), EVP_CIPHER_key_length(c)), out;
+  int cipher = (int)asset->num("cipher");
+  const EVP_CIPHER* c = cipherFor(cipher, (int)asset->num("mode"));
+  std::vector<unsigned char> key = deriveKey(password, unhex(asset->attr("salt")), keyLength(cipher, c)), out;
   if (keyCheck(key) != asset->attr("keycheck")) return;
   if (!crypt(c, key, unhex(asset->attr("iv")), false, asset->bytes, out)) return;
+  if (!persistent) {
+    Obj* stored = temp(asset, "stored");
+    stored->bytes = asset->bytes;
+    stored->attrs = asset->attrs;
+  }
   asset->bytes = out;
   for (const char* k : {"protected", "cipher", "mode", "salt", "iv", "keycheck"}) asset->attrs.erase(k);
 }
@@ -136,12 +189,17 @@ API void CSharp_IDesignSecurityService_protectAsset__SWIG_0(Obj*, Obj* asset, co
 API void CSharp_IDesignSecurityService_protectAsset__SWIG_1(Obj*, Obj* asset, const unsigned char* password, int cipher) {
   protect(asset, password, cipher, kCBC);
 }
-API void CSharp_IDesignSecurityService_unprotectAsset__SWIG_0(Obj*, Obj* asset, const unsigned char* password, int) {
-  unprotect(asset, password);
+API void CSharp_IDesignSecurityService_unprotectAsset__SWIG_0(Obj*, Obj* asset, const unsigned char* password, int scope) {
+  unprotect(asset, password, scope != kTransient);
 }
 API void CSharp_IDesignSecurityService_unprotectAsset__SWIG_1(Obj*, Obj* asset, const unsigned char* password) {
-  unprotect(asset, password);
+  unprotect(asset, password, true);
 }
+DELETE(IDesignSecurityService)
+
+// Providers come only from native callers' factories; from C# the factory can only be null.
+API BOOL CSharp_opczip_Services_RegisterSecurityServiceProvider(void* pFactory) { return false; }
+
 API BOOL CSharp_IDesignSecurityService_isProtectedAsset(Obj*, Obj* asset) { return asset && asset->attr("protected") == "1"; }
 API BOOL CSharp_IDesignAsset_isProtected(Obj* asset) { return asset->attr("protected") == "1"; }
 

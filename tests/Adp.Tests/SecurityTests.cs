@@ -61,9 +61,54 @@ public class SecurityTests {
 
     var unsupported = Resource(package, Secret);
     Security.protectAsset(unsupported, Password("pw"), teCipher.e3DES, teCipherMode.eCTR);
-    Security.protectAsset(unsupported, Password("pw"), teCipher.eRC4_128);
+    Security.protectAsset(unsupported, Password("pw"), teCipher.eRC2_128, teCipherMode.eCFB_8);
     Assert.False(unsupported.isProtected());
     Assert.Equal(Secret, Read(unsupported));
+  }
+
+  [Fact]
+  public void LegacyCiphersProtectAndUnprotect() {
+    var package = PackageTests.Create(PackageTests.TempPath("legacy.adp"));
+    var cases = new[] {
+      (teCipher.eDES, teCipherMode.eCBC), (teCipher.eRC2_40, teCipherMode.eECB), (teCipher.eRC2_128, teCipherMode.eOFB),
+      (teCipher.eRC4_40, teCipherMode.eNoMode), (teCipher.eRC4_128, teCipherMode.eNoMode),
+    };
+    foreach (var (cipher, mode) in cases) {
+      var resource = Resource(package, Secret);
+      if (mode == teCipherMode.eNoMode) Security.protectAsset(resource, Password("pw"), cipher);
+      else Security.protectAsset(resource, Password("pw"), cipher, mode);
+      Assert.True(resource.isProtected(), cipher.ToString());
+      string cipherText = Read(resource);
+      Assert.NotEqual(Secret, cipherText);
+      Security.unprotectAsset(resource, Password("wrong"));
+      Assert.Equal(cipherText, Read(resource));
+      Security.unprotectAsset(resource, Password("pw"));
+      Assert.Equal(Secret, Read(resource));
+    }
+  }
+
+  [Fact]
+  public void TransientUnprotectIsSavedProtectedAndPersistentPlain() {
+    string path = PackageTests.TempPath("scopes.adp");
+    var package = PackageTests.Create(path);
+    var transient = Resource(package, Secret);
+    var persistent = package.findComponentByName("Level 1", "Floor").toDesignFolder().createResource("plain", "text/plain");
+    persistent.createDataWriter().commit(Encoding.UTF8.GetBytes(Secret), (uint)Secret.Length);
+    Security.protectAsset(transient, Password("pw"), teCipher.eAES_128);
+    Security.protectAsset(persistent, Password("pw"), teCipher.eAES_128);
+    Security.unprotectAsset(transient, Password("pw"), IDesignSecurityService.teProtectionScope.eTransient);
+    Security.unprotectAsset(persistent, Password("pw"), IDesignSecurityService.teProtectionScope.ePersistent);
+    Assert.False(Security.isProtectedAsset(transient));
+    Assert.Equal(Secret, Read(transient));
+    package.save(new PackageFile(path));
+
+    var folder = PackageTests.Load(path).findComponentByName("Level 1", "Floor").toDesignFolder();
+    var loaded = folder.findResourceByName("notes");
+    Assert.True(Security.isProtectedAsset(loaded));
+    Security.unprotectAsset(loaded, Password("pw"));
+    Assert.Equal(Secret, Read(loaded));
+    Assert.False(Security.isProtectedAsset(folder.findResourceByName("plain")));
+    Assert.Equal(Secret, Read(folder.findResourceByName("plain")));
   }
 
   [Fact]
@@ -75,5 +120,8 @@ public class SecurityTests {
     Assert.NotNull(Security.createComponentPolicy(package.createComponent("Level 1", "Floor")));
     Assert.NotNull(Security.enumerateSignatures(package));
     Assert.NotNull(package.enumerateSignatures());
+    Assert.False(opczip_Services.RegisterSecurityServiceProvider(null));
+    opczip_Services.Broker().requestSecurityService().destroy();
+    opczip_Services.Broker().requestAssetService().destroy();
   }
 }
