@@ -92,6 +92,8 @@ static void setLines(Obj* d, const unsigned char* p, size_t n) {
 static Obj* newRuntime() { return temp(root(), "dataruntime"); }
 
 API Obj* CSharp_IDataServices_make() { return newRuntime(); }
+API Obj* CSharp_new_IDataServices() { return caller(new Obj("dataservices")); }
+DELETE(IDataServices)
 
 API BOOL CSharp_IRuntime_reset(Obj* rt);
 
@@ -343,6 +345,13 @@ API Obj* CSharp_IAttribute_make__SWIG_0(Obj* rt, const char* tag, int type, unsi
 API Obj* CSharp_IAttribute_make__SWIG_1(Obj* rt, const char* tag, int type) { return makeAttribute(rt, tag, type, 1); }
 API Obj* CSharp_IAttribute_to(Obj* tag) { return of(tag, "attribute"); }
 API Obj* CSharp_IAttribute_tag(Obj* a) { return a; }
+// An eEnum attribute's enumeration: one temp of the attribute, made on the first call.
+API Obj* CSharp_IAttribute_enumeration(Obj* a) {
+  if (a->num("type") != 1) return nullptr;
+  for (Obj* t : a->temps)
+    if (t->kind == "attributeenumeration") return t;
+  return temp(a, "attributeenumeration");
+}
 API int CSharp_IAttribute_type(Obj* a) { return (int)a->num("type"); }
 API unsigned CSharp_IAttribute_dim(Obj* a) { return (unsigned)a->num("dim"); }
 
@@ -458,6 +467,7 @@ API Obj* CSharp_IGraphable_to(Obj* tag) { return of(tag, "node"); }
 API Obj* CSharp_IConnectable_to(Obj* tag) { return isTag(tag) && !tag->type.empty() ? tag : nullptr; }
 
 static Obj* graphParent(Obj* kid) {
+  if (!kid->parent) return nullptr;   // a dropped tag
   for (Obj* t : kid->parent->kids)
     for (auto& l : t->links)
       if (l.first == "child" && l.second == kid) return t;
@@ -531,8 +541,18 @@ API void CSharp_IDataSourceBinding_resize(Obj* d, unsigned n) { setHeight(d, n);
 API void CSharp_IDataSourceBinding_grow(Obj* d, unsigned n) { d->attrs["~capacity"] = std::to_string(capacity(d) + n); }
 API BOOL CSharp_IDataSourceBinding_caching(Obj* d) { return d->attr("~caching") == "1"; }
 
+// Performance: the percentage of the lines read through data(i) that the cache served (read while
+// caching, i one of its lines); 0 before any read.
+API unsigned CSharp_IDataSourceBinding_performance(Obj* d) {
+  long reads = d->num("~reads");
+  return reads ? (unsigned)(d->num("~hits") * 100 / reads) : 0;
+}
+API unsigned CSharp_IData_performance(Obj* d) { return CSharp_IDataSourceBinding_performance(d); }
+
 // Line i as text (up to its first zero byte); "" past the last line.
 API char* CSharp_IDataSourceBinding_data(Obj* d, unsigned i) {
+  d->attrs["~reads"] = std::to_string(d->num("~reads") + 1);
+  if (i < height(d) && CSharp_IDataSourceBinding_caching(d)) d->attrs["~hits"] = std::to_string(d->num("~hits") + 1);
   if (i >= height(d)) return dup("");
   const char* p = (const char*)d->bytes.data() + (size_t)i * width(d);
   return dup(std::string(p, strnlen(p, width(d))));

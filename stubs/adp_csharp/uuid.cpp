@@ -84,10 +84,11 @@ API BOOL CSharp_ADPUUID_Valid(const char* pGUID) {
   return parseAny(pGUID, g);
 }
 
-// Null for malformed text.
+// The nil UUID (all zero) for malformed text.
 API Obj* CSharp_ADPUUID_make(const char* str) {
   unsigned char g[16];
-  return parseAny(str, g) ? copyOf(g) : nullptr;
+  if (!parseAny(str, g)) memset(g, 0, 16);
+  return copyOf(g);
 }
 
 DELETE(ADPUUID)

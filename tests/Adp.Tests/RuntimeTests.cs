@@ -110,6 +110,10 @@ public class RuntimeTests {
     Assert.Null(IPropertyArray.view(table));
     Assert.Null(IPropertyTable.view(INode.to(node)));
     Assert.NotNull(IPropertyTable.view(table));
+    var choice = IAttribute.make(rt, "choice", IAttribute.eType.eEnum);
+    Assert.NotNull(choice.enumeration());
+    Assert.NotNull(choice.enumeration());
+    Assert.Null(IAttribute.to(attr).enumeration());
     Assert.Equal(Ptr(node), Ptr(IConstruct.to(construct).impl()));
     Assert.Equal("shape", IConstruct.to(construct).role());
     Assert.Equal(Ptr(eval), Ptr(IEval.to(eval).tag()));
@@ -164,6 +168,11 @@ public class RuntimeTests {
     Assert.False(ga.disconnect(IConnectable.to(b.tag())));
     Assert.Null(IConnectable.to(b.tag()).parent());
     Assert.True(ga.connect(IConnectable.to(b.tag())));
+    var c = INode.make(rt, null, "c2");
+    var connected = IConnectable.to(c.tag());
+    Assert.True(gb.connect(connected));
+    Assert.True(rt.destroy(c.tag()));
+    Assert.Null(connected.parent());
 
     Assert.Equal(3u, Tags(rt));
     Assert.True(rt.reset());
@@ -171,6 +180,22 @@ public class RuntimeTests {
     Assert.Null(rt.lookup("a"));
     Assert.NotNull(INode.make(rt, null, "a"));
     Assert.Throws<ArgumentNullException>(() => rt.statistics(null));
+    using (new IDataServices()) { }
+  }
+
+  [Fact]
+  public void PerformanceIsTheShareOfLineReadsTheCacheServed() {
+    var rt = IDataServices.make();
+    var data = IData.make(rt, IAttribute.make(rt, "a", IAttribute.eType.eUint8, 4).tag(), "d");
+    Assert.Equal(0u, data.performance());
+    Assert.True(data.cache("abcdefgh", IData.array()));
+    var lines = IDataSourceBinding.to(data.tag());
+    lines.data(0);
+    lines.data(1);
+    Assert.Equal(100u, data.performance());
+    lines.data(2);
+    Assert.Equal(66u, data.performance());
+    Assert.Equal(66u, lines.performance());
   }
 
   [Fact]

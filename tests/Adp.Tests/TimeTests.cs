@@ -98,5 +98,7 @@ public class TimeTests {
 
     Assert.Throws<ArgumentException>(() => Time.W3CTimeToTm(new W3CTime("2026-13-45")));
     Assert.Throws<ArgumentException>(() => Time.TmToW3CTime(tm, "CET"));
+    Assert.Throws<ArgumentNullException>(() => Time.W3CTimeToTm(null));
+    Assert.Throws<ArgumentNullException>(() => Time.TmToW3CTime(null));
   }
 }

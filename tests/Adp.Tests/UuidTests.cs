@@ -56,5 +56,6 @@ public class UuidTests {
     Assert.Equal("", ADPUUID.ToBytes("not a uuid"));
     Assert.Equal("", ADPUUID.ToString(dashed));
     Assert.Throws<ArgumentNullException>(() => new ADPUUID(null));
+    Assert.Equal("00000000-0000-0000-0000-000000000000", ADPUUID.make("not-a-uuid").uuid(false));
   }
 }
