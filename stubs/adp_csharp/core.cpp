@@ -259,8 +259,7 @@ bool loadPackageBytes(Obj* pkg, const std::vector<unsigned char>& data) {
   std::istringstream in(std::string(man->second->data.begin(), man->second->data.end()));
   std::string line;
   if (!std::getline(in, line) || line != "adp-manifest 1") return false;
-  for (Obj* k : pkg->kids) delete k;
-  pkg->kids.clear();
+  while (!pkg->kids.empty()) destroyObj(pkg->kids.back());   // parked: wrappers may still hold them
   pkg->links.clear();
   for (auto it = pkg->attrs.begin(); it != pkg->attrs.end();)
     it = (!it->first.empty() && it->first[0] == '~') ? std::next(it) : pkg->attrs.erase(it);

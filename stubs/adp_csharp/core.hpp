@@ -77,6 +77,7 @@ struct ZipEntry {
 };
 std::vector<unsigned char> zipBuild(const std::vector<ZipEntry>& entries, bool zip64 = false);
 bool zipParse(const std::vector<unsigned char>& file, std::vector<ZipEntry>& out);
+bool zipRecords(const std::vector<unsigned char>& file);   // validation.cpp: its records make a ZIP
 
 // Enumerations: the C# iterator and enumeration classes of one element type.
 Obj* iterCurrent(Obj* e);

@@ -118,11 +118,10 @@ enum { eFileTypeADP, eFileTypeZip, eFileTypeUnknown };
 
 API int CSharp_opczip_Services_IdentifyPackage(Obj* pLocator, void* rVersion) {
   std::vector<unsigned char> data;
-  std::vector<ZipEntry> entries;
   if (!pLocator || !readFromLocator(pLocator, data)) return eFileTypeUnknown;
   Obj scratch("package");
   if (loadPackageBytes(&scratch, data)) return eFileTypeADP;
-  return zipParse(data, entries) ? eFileTypeZip : eFileTypeUnknown;
+  return zipRecords(data) ? eFileTypeZip : eFileTypeUnknown;
 }
 
 // ---- ZIP64, piecing, definition packages, build configuration -----------------------------------

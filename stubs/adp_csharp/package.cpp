@@ -112,8 +112,7 @@ API void CSharp_IDesignPackage_update(Obj* pkg) {
 
 API void CSharp_IDesignPackage_unload(Obj* pkg) {
   lockPackageFile(pkg, false);
-  for (Obj* k : pkg->kids) delete k;
-  pkg->kids.clear();
+  while (!pkg->kids.empty()) destroyObj(pkg->kids.back());   // parked: wrappers may still hold them
   pkg->links.clear();
 }
 

@@ -154,6 +154,14 @@ API Obj* CSharp_ValidationService_ValidateZipFile(Obj* pLocator, int eStrategy, 
   return r;
 }
 
+// A ZIP archive by its records (end record, central directory, local headers), whatever its
+// entries' compression methods.
+bool zipRecords(const std::vector<unsigned char>& file) {
+  Walker w(file, false, eZIPStructure);
+  w.run();
+  return !(w.errors & eCorruptedZipArchive);
+}
+
 API unsigned CSharp_IZipValidationResults_errors(Obj* r) { return (unsigned)r->num("errors"); }
 DELETE(IZipValidationResults)
 DELETE(ValidationService)

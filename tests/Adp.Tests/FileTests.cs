@@ -114,6 +114,12 @@ public class FileTests {
     File.WriteAllText(text, "not an archive");
     Assert.Equal(teFileIdentity.eFileTypeADP, opczip_Services.IdentifyPackage(new PackageFile(ValidationTests.SavedPackage()), null));
     Assert.Equal(teFileIdentity.eFileTypeZip, opczip_Services.IdentifyPackage(opczip_Services.CreatePackageLocator(ValidationTests.PythonZip(text)), null));
+    string bzip2 = PackageTests.TempPath("bzip2.zip");
+    var python = Process.Start(new ProcessStartInfo("python3", new[] { "-c",
+        "import sys, zipfile; z = zipfile.ZipFile(sys.argv[1], 'w'); z.writestr('a.txt', 'stored'); " +
+        "z.writestr('b.txt', 'bzip2', zipfile.ZIP_BZIP2); z.close()", bzip2 }));
+    python.WaitForExit();
+    Assert.Equal(teFileIdentity.eFileTypeZip, opczip_Services.IdentifyPackage(new PackageFile(bzip2), null));
     Assert.Equal(teFileIdentity.eFileTypeUnknown, opczip_Services.IdentifyPackage(new PackageFile(text), null));
     Assert.Equal(teFileIdentity.eFileTypeUnknown, opczip_Services.IdentifyPackage(new PackageFile(text + ".missing"), null));
   }

@@ -47,6 +47,18 @@ public class ReportingTests {
     var loaded = PackageTests.Load(path).findComponentByName("Level 1", "Floor").toDesignFolder();
     Assert.Equal("warning code=5 tid=2: abcdef\ninfo: abcde\nerror: abcdefghij\n", Read(loaded.findResourceByName("log")));
     Assert.Equal("journal tid=1: packag\n", Read(loaded.findResourceByName("journal")));
+
+    var component = package.findComponentByName("Level 1", "Floor");
+    package.unload();
+    sink.info("after unload");
+    Service.enableJournal(true);
+    sink.journal("after unload");
+    Service.enableJournal(false);
+    Assert.Equal("Level 1", component.name());
+    string file = PackageTests.TempPath("after.log");
+    reporting_Services.ReportToFile(file);
+    Service.getISink().info("to the file");
+    Assert.Equal(new[] { "info: to the file" }, File.ReadAllLines(file));
   }
 
   static string Read(IDesignResource resource) {
