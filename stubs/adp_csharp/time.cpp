@@ -335,7 +335,7 @@ API char* CSharp_Time_LocalTimeZone() {
 // Fills t with the time in UTC; an invalid time is refused.
 static bool toTm(Obj* t, Obj* w3ct) {
   if (!w3ct || !t) { throwNull(w3ct ? "t" : "w3ct"); return false; }
-  if (!asTime(w3ct) || !t || t->kind != "tm") return false;
+  if (!asTime(w3ct) || t->kind != "tm") return false;
   Fields f = get(w3ct);
   if (!valid(f)) { throwArg("not a valid W3C time: " + text(f), "w3ct"); return false; }
   convert(f, 0, 0);
@@ -359,7 +359,7 @@ API void CSharp_Time_W3CTimeToTm__SWIG_1(Obj* t, Obj* w3ct) { toTm(t, w3ct); }
 // The tm's time (UTC) in the zone pTZ ("Z" when none is given); a malformed zone is refused.
 static bool fromTm(Obj* w3ct, Obj* t, const char* pTZ) {
   if (!w3ct || !t) { throwNull(w3ct ? "t" : "w3ct"); return false; }
-  if (!asTime(w3ct) || !t || t->kind != "tm") return false;
+  if (!asTime(w3ct) || t->kind != "tm") return false;
   int h = 0, m = 0;
   if (pTZ && !parseZone(pTZ, h, m)) { throwArg(std::string("not a W3C time zone: ") + pTZ, "pTZ"); return false; }
   std::tm u = static_cast<TmObj*>(t)->t;
