@@ -151,6 +151,7 @@ class adp_csharpPINVOKE {
   public static extern bool DesignPropertyValueData_get__SWIG_2(HandleRef jarg1, ref bool jarg2);
 
   [DllImport("adp_csharp", EntryPoint="CSharp_DesignPropertyValueData_get__SWIG_3")]
+  [return: MarshalAs(UnmanagedType.U2)]
   public static extern char DesignPropertyValueData_get__SWIG_3(HandleRef jarg1, ref sbyte jarg2);
 
   [DllImport("adp_csharp", EntryPoint="CSharp_DesignPropertyValueData_get__SWIG_4")]
@@ -199,7 +200,7 @@ class adp_csharpPINVOKE {
   public static extern void DesignPropertyValueData_set__SWIG_2(HandleRef jarg1, bool jarg2);
 
   [DllImport("adp_csharp", EntryPoint="CSharp_DesignPropertyValueData_set__SWIG_3")]
-  public static extern void DesignPropertyValueData_set__SWIG_3(HandleRef jarg1, char jarg2);
+  public static extern void DesignPropertyValueData_set__SWIG_3(HandleRef jarg1, [MarshalAs(UnmanagedType.U2)] char jarg2);
 
   [DllImport("adp_csharp", EntryPoint="CSharp_DesignPropertyValueData_set__SWIG_4")]
   public static extern void DesignPropertyValueData_set__SWIG_4(HandleRef jarg1, byte jarg2);

@@ -136,8 +136,17 @@ static bool refused(Obj* v, int vt) {
     return x; \
   }
 VALUE_TYPE(2, BOOL, eBool, std::string(x ? "true" : "false"), strcmp(c, "true") == 0)
-VALUE_TYPE(3, char, eInt8, std::to_string((int)(signed char)x), strtoll(c, nullptr, 10))
 VALUE_TYPE(4, unsigned char, eUInt8, std::to_string((unsigned)x), strtoull(c, nullptr, 10))
+// eInt8 is set and returned as a C# char (two bytes, its low byte the value) and read into an sbyte.
+API void CSharp_DesignPropertyValueData_set__SWIG_3(Obj* v, unsigned short x) {
+  if (typed(v, eInt8)) v->attrs["v"] = std::to_string((int)(signed char)x);
+}
+API unsigned short CSharp_DesignPropertyValueData_get__SWIG_3(Obj* v, signed char* r) {
+  if (refused(v, eInt8)) return 0;
+  signed char x = (signed char)strtoll(v->attrs["v"].c_str(), nullptr, 10);
+  if (r) *r = x;
+  return (unsigned char)x;
+}
 VALUE_TYPE(5, short, eInt16, std::to_string(x), strtoll(c, nullptr, 10))
 VALUE_TYPE(6, unsigned short, eUInt16, std::to_string(x), strtoull(c, nullptr, 10))
 VALUE_TYPE(7, int, eInt32, std::to_string(x), strtoll(c, nullptr, 10))

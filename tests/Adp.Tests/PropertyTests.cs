@@ -27,7 +27,7 @@ public class PropertyTests {
     level.createProperty("rooms", VT.eInt32).value().data().set(12);
     level.createProperty("label", VT.eString).value().data().set("North wing");
     level.createProperty("open", VT.eBool).value().data().set(true);
-    level.createProperty("i8", VT.eInt8).value().data().set('A');
+    level.createProperty("i8", VT.eInt8).value().data().set((char)251);
     level.createProperty("u8", VT.eUInt8).value().data().set((byte)200);
     level.createProperty("i16", VT.eInt16).value().data().set((short)-300);
     level.createProperty("u16", VT.eUInt16).value().data().set((ushort)60000);
@@ -73,7 +73,7 @@ public class PropertyTests {
     Assert.Equal("North wing", loaded.findProperty("label").value().data().get());
     Assert.True(loaded.findProperty("open").value().data().get(ref b));
     loaded.findProperty("i8").value().data().get(ref i8);
-    Assert.Equal((sbyte)'A', i8);
+    Assert.Equal(-5, i8);
     Assert.Equal(200, loaded.findProperty("u8").value().data().get(ref u8));
     Assert.Equal(-300, loaded.findProperty("i16").value().data().get(ref i16));
     Assert.Equal(60000, loaded.findProperty("u16").value().data().get(ref u16));
