@@ -66,7 +66,7 @@ static std::string zoneText(int off) {
 static std::string secondsText(double s) {
   char t[32];
   snprintf(t, sizeof t, "%09.6f", s);
-  std::string r = t;
+  std::string r = t[0] == '6' ? "59.999999" : t;   // rounding never carries into the minute
   while (r.back() == '0') r.pop_back();
   if (r.back() == '.') r.pop_back();
   return r;

@@ -16,6 +16,7 @@ public class TimeTests {
     var t = new W3CTime(2026, 3, 5, 10, 20, 0, 0, 7.25);
     Assert.Equal("2026-03-05T10:20:07.25Z", t.getW3CTime());
     Assert.Equal("5 March 2026 10:20:07.25 UTC", t.format());
+    Assert.Equal("2026-01-05T10:20:59.999999Z", new W3CTime("2026-01-05T10:20:59.9999996Z").getW3CTime());
     Assert.Equal((2026, 3, 5, 10, 20, 7.25), (t.getYear(), t.getMonth(), t.getDay(), t.getHour(), t.getMinute(), t.getSecond()));
 
     var parsed = new W3CTime("1999-12-31T23:59:59+05:45");
