@@ -232,13 +232,14 @@ API Obj* CSharp_IDesignAsset_thumbnail__SWIG_1(Obj* a) { return thumbOf(a); }
 API void CSharp_IDesignAssetService_thumbnail__SWIG_0(Obj*, Obj* a, Obj* res) { setThumb(a, res); }
 API Obj* CSharp_IDesignAssetService_thumbnail__SWIG_1(Obj*, Obj* a) { return thumbOf(a); }
 
-// Moves the resource into the asset's folder (kept where it is when the name is taken there) and
-// makes it the asset's thumbnail.
+// Moves the resource into the asset's folder (kept where it is when the name is taken there or the
+// folder is the resource itself or inside it) and makes it the asset's thumbnail.
 API void CSharp_IDesignAssetService_moveThumbnail(Obj*, Obj* a, Obj* res) {
   if (!isAsset(a) || !res || !res->parent || packageOf(res) != packageOf(a)) return;
   Obj* to = a->kind == "component" || a->kind == "segment" ? a : a->parent;
   bool taken = false;
   for (Obj* k : to->kids) taken |= k != res && (k->kind == "resource" || k->kind == "entity") && k->name == res->name;
+  for (Obj* p = to; p; p = p->parent) taken |= p == res;   // nor into itself (its own document's folder)
   auto& from = res->parent->kids;
   auto it = std::find(from.begin(), from.end(), res);
   if (!taken && it != from.end() && to != res->parent) {

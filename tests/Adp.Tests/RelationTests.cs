@@ -181,6 +181,9 @@ public class RelationTests {
     var second = package.createThumbnail("image/gif");
     Assets.moveThumbnail(floor, second);
     Assets.thumbnail(roof, cover);
+    var plan = roof.toDesignFolder().createResource("plan.png", "image/png");
+    var energy = opczip_Services.Broker().requestMetadataService().createGBXMLDocument(plan, "energy.xml");
+    Assets.moveThumbnail(energy, plan);
     Assert.Equal(cover.uri(), roof.thumbnail().uri());
     roof.thumbnail(null);
     Assert.Null(Assets.thumbnail(roof));
@@ -195,6 +198,8 @@ public class RelationTests {
     Assert.Equal(second.uri(), level1.thumbnail().uri());
     Assert.Equal(new[] { small.uri() }, Uris(level1.toDesignFolder().enumerateResources()));
     Assert.Null(loaded.findComponentByName("Roof", "Cover").thumbnail());
+    Assert.Equal(plan.uri(), Assets.thumbnail(loaded.URIToAsset(energy.uri())).uri());
+    Assert.Equal(new[] { plan.uri() }, Uris(loaded.findComponentByName("Roof", "Cover").toDesignFolder().enumerateResources()));
   }
 
   [Fact]
