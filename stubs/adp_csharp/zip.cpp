@@ -31,7 +31,8 @@ static bool inflateRaw(const unsigned char* in, size_t n, size_t size, std::vect
   out.resize(size);
   z.next_in = (Bytef*)in;
   z.avail_in = n;
-  z.next_out = out.data();
+  unsigned char none;   // zlib refuses a null output even for an empty entry
+  z.next_out = size ? out.data() : &none;
   z.avail_out = size;
   int r = inflate(&z, Z_FINISH);
   inflateEnd(&z);

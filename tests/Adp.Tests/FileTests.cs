@@ -120,6 +120,10 @@ public class FileTests {
         "z.writestr('b.txt', 'bzip2', zipfile.ZIP_BZIP2); z.close()", bzip2 }));
     python.WaitForExit();
     Assert.Equal(teFileIdentity.eFileTypeZip, opczip_Services.IdentifyPackage(new PackageFile(bzip2), null));
+    string withEmpty = ValidationTests.SavedPackage();
+    Process.Start(new ProcessStartInfo("python3", new[] { "-c", "import sys, zipfile; " +
+        "z = zipfile.ZipFile(sys.argv[1], 'a', zipfile.ZIP_DEFLATED); z.writestr('empty.txt', ''); z.close()", withEmpty })).WaitForExit();
+    Assert.Equal(teFileIdentity.eFileTypeADP, opczip_Services.IdentifyPackage(new PackageFile(withEmpty), null));
     Assert.Equal(teFileIdentity.eFileTypeUnknown, opczip_Services.IdentifyPackage(new PackageFile(text), null));
     Assert.Equal(teFileIdentity.eFileTypeUnknown, opczip_Services.IdentifyPackage(new PackageFile(text + ".missing"), null));
   }
