@@ -214,7 +214,7 @@ static int zipLevel(Obj* o) {
 }
 
 static void writeObj(Obj* o, std::ostringstream& m, std::vector<ZipEntry>& entries) {
-  // An asset unprotected for this session only is saved as it was stored: protected (security.cpp).
+  // An asset unprotected for this session only is saved protected, as it is stored (security.cpp).
   const Obj* stored = o;
   for (Obj* t : o->temps)
     if (t->kind == "stored") stored = t;
@@ -224,10 +224,11 @@ static void writeObj(Obj* o, std::ostringstream& m, std::vector<ZipEntry>& entri
   for (auto& a : attrs)
     if (a.first.empty() || a.first[0] != '~') m << "A " << esc(a.first) << ' ' << esc(a.second) << '\n';
   for (auto& l : o->links) m << "L " << esc(l.first) << ' ' << guidText(l.second->guid) << '\n';
-  if (!stored->bytes.empty()) {
+  std::vector<unsigned char> data = stored == o ? o->bytes : storedBytes(stored, o->bytes);
+  if (!data.empty()) {
     ZipEntry e;
     e.name = "content/" + guidText(o->guid);
-    e.data = stored->bytes;
+    e.data = data;
     e.level = zipLevel(o);
     m << "B " << esc(e.name) << '\n';
     entries.push_back(std::move(e));

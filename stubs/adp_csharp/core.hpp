@@ -68,6 +68,7 @@ bool writeFileBytes(const std::string& path, const std::vector<unsigned char>& d
 bool writeToLocator(Obj* loc, const std::vector<unsigned char>& data);
 bool readFromLocator(Obj* loc, std::vector<unsigned char>& data);
 void lockPackageFile(Obj* pkg, bool on);             // files.cpp: ePackageLockOnLoad holds the file
+std::vector<unsigned char> storedBytes(const Obj* stored, const std::vector<unsigned char>& plain);   // security.cpp
 
 // ZIP archives (zip.cpp).
 struct ZipEntry {

@@ -140,7 +140,8 @@ static int keyLength(int cipher, const EVP_CIPHER* c) {
 }
 
 // An asset unprotected for this session only keeps its stored form in a temp of kind "stored"
-// (bytes and protection attributes), which its package saves in place of the plain bytes (core.cpp).
+// (bytes, protection attributes and the key), which its package saves in place of the plain bytes:
+// the current bytes protected again with that key (storedBytes, core.cpp).
 static void dropStored(Obj* asset) {
   auto& t = asset->temps;
   auto it = std::find_if(t.begin(), t.end(), [](Obj* o) { return o->kind == "stored"; });
@@ -168,7 +169,14 @@ static void protect(Obj* asset, const unsigned char* password, int cipher, int m
 }
 
 static void unprotect(Obj* asset, const unsigned char* password, bool persistent) {
-  if (!asset || asset->attr("protected") != "1") return;
+  if (!asset) return;
+  for (Obj* t : asset->temps)
+    if (persistent && t->kind == "stored") {   // unprotected for this session: the password makes it for good
+      if (keyCheck(deriveKey(password, unhex(t->attr("salt")), (int)unhex(t->attr("~key")).size())) == t->attr("keycheck"))
+        dropStored(asset);
+      return;
+    }
+  if (asset->attr("protected") != "1") return;
   int cipher = (int)asset->num("cipher");
   const EVP_CIPHER* c = cipherFor(cipher, (int)asset->num("mode"));
   std::vector<unsigned char> key = deriveKey(password, unhex(asset->attr("salt")), keyLength(cipher, c)), out;
@@ -178,9 +186,16 @@ static void unprotect(Obj* asset, const unsigned char* password, bool persistent
     Obj* stored = temp(asset, "stored");
     stored->bytes = asset->bytes;
     stored->attrs = asset->attrs;
+    stored->attrs["~key"] = hex(key.data(), key.size());
   }
   asset->bytes = out;
   for (const char* k : {"protected", "cipher", "mode", "salt", "iv", "keycheck"}) asset->attrs.erase(k);
+}
+
+std::vector<unsigned char> storedBytes(const Obj* stored, const std::vector<unsigned char>& plain) {
+  std::vector<unsigned char> out;
+  crypt(cipherFor((int)stored->num("cipher"), (int)stored->num("mode")), unhex(stored->attr("~key")), unhex(stored->attr("iv")), true, plain, out);
+  return out;
 }
 
 API void CSharp_IDesignSecurityService_protectAsset__SWIG_0(Obj*, Obj* asset, const unsigned char* password, int cipher, int mode) {

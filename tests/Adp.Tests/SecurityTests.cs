@@ -97,16 +97,19 @@ public class SecurityTests {
     Security.protectAsset(transient, Password("pw"), teCipher.eAES_128);
     Security.protectAsset(persistent, Password("pw"), teCipher.eAES_128);
     Security.unprotectAsset(transient, Password("pw"), IDesignSecurityService.teProtectionScope.eTransient);
+    Security.unprotectAsset(persistent, Password("pw"), IDesignSecurityService.teProtectionScope.eTransient);
     Security.unprotectAsset(persistent, Password("pw"), IDesignSecurityService.teProtectionScope.ePersistent);
     Assert.False(Security.isProtectedAsset(transient));
     Assert.Equal(Secret, Read(transient));
+    string edited = Secret + ", then back again";
+    transient.createDataWriter().commit(Encoding.UTF8.GetBytes(edited), (uint)edited.Length);
     package.save(new PackageFile(path));
 
     var folder = PackageTests.Load(path).findComponentByName("Level 1", "Floor").toDesignFolder();
     var loaded = folder.findResourceByName("notes");
     Assert.True(Security.isProtectedAsset(loaded));
     Security.unprotectAsset(loaded, Password("pw"));
-    Assert.Equal(Secret, Read(loaded));
+    Assert.Equal(edited, Read(loaded));
     Assert.False(Security.isProtectedAsset(folder.findResourceByName("plain")));
     Assert.Equal(Secret, Read(folder.findResourceByName("plain")));
   }
