@@ -65,6 +65,12 @@ Obj* adopt(Obj* owner, Obj* o) {
   return o;
 }
 
+void dropTemp(Obj* owner, Obj* o) {
+  std::lock_guard<std::mutex> hold(tempsLock);
+  auto& v = owner->temps;
+  v.erase(std::remove(v.begin(), v.end(), o), v.end());
+}
+
 Obj* temp(Obj* owner, const std::string& kind) { return adopt(owner, new Obj(kind)); }
 
 Obj* addKid(Obj* parent, const std::string& kind, const std::string& name, const std::string& type) {

@@ -47,6 +47,7 @@ std::string str(const char* s);                      // "" for null
 
 Obj* adopt(Obj* owner, Obj* o);                      // o becomes a temp of owner
 Obj* temp(Obj* owner, const std::string& kind);      // new temp of owner
+void dropTemp(Obj* owner, Obj* o);                  // o leaves owner's temps, not freed
 Obj* addKid(Obj* parent, const std::string& kind, const std::string& name, const std::string& type);
 Obj* caller(Obj* o);                                 // marks o as the caller's (freed by delete_X)
 void release(Obj* o);                                // delete_X: frees only the caller's objects

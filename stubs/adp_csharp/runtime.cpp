@@ -11,6 +11,7 @@
 // graph connection), and a data item's lines are its bytes (height * width).
 #include "core.hpp"
 #include <algorithm>
+#include <mutex>
 
 static bool isRt(Obj* o) { return o && o->kind == "dataruntime"; }
 static bool isTag(Obj* o) { return o && o->kind == "tag" && isRt(o->parent); }
@@ -19,6 +20,8 @@ static bool isNode(Obj* t) { return of(t, "node") != nullptr; }
 
 static Obj* park(Obj* o) {   // kept, not freed: C# wrappers handed out earlier may hold it
   static std::vector<Obj*> parked;
+  static std::mutex parkedLock;
+  std::lock_guard<std::mutex> hold(parkedLock);
   parked.push_back(o);
   return o;
 }
@@ -102,8 +105,7 @@ API void CSharp_IDataServices_destroy(Obj* rt) {
   if (!isRt(rt)) return;
   CSharp_IRuntime_reset(rt);
   if (rt->parent == root()) {
-    auto& v = root()->temps;
-    v.erase(std::remove(v.begin(), v.end(), rt), v.end());
+    dropTemp(root(), rt);
     rt->parent = nullptr;
     park(rt);
   } else if (rt->parent) {
@@ -286,8 +288,7 @@ static Obj* newView(const std::string& kind, Obj* from) {
 
 static void freeView(Obj* v, const std::string& kind) {
   if (!v || v->kind != kind || v->parent != root()) return;
-  auto& t = root()->temps;
-  t.erase(std::remove(t.begin(), t.end(), v), t.end());
+  dropTemp(root(), v);
   delete v;
 }
 
@@ -588,8 +589,7 @@ API BOOL CSharp_IDataServices_bind(Obj* rt, Obj* pkg) {
   if (!isRt(rt) || !pkg || pkg->kind != "package") return false;
   if (rt->parent == pkg) return true;
   if (rt->parent != root() || boundRuntime(pkg)) return false;
-  auto& v = root()->temps;
-  v.erase(std::remove(v.begin(), v.end(), rt), v.end());
+  dropTemp(root(), rt);
   rt->parent = pkg;
   pkg->kids.push_back(rt);
   return true;

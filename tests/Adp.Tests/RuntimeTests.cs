@@ -241,6 +241,12 @@ public class RuntimeTests {
     IData.destroy(view);
     Assert.True(data.append(2));
     Assert.Equal(5u, lines.height());
+
+    // Views and runtimes made and dropped on two threads at once.
+    var other = new Thread(() => { for (int i = 0; i < 50000; i++) IDataServices.destroy(IDataServices.make()); });
+    other.Start();
+    for (int i = 0; i < 50000; i++) IData.destroy(IData.view());
+    other.Join();
   }
 
   [Fact]
