@@ -2,6 +2,7 @@
 // properties.cpp: properties of assets and tables (values as text, arrays, maps, nested tables with
 // base tables and schemes), unit defaults and localized names.
 #include "core.hpp"
+#include <cerrno>
 #include <cstdio>
 #include <set>
 
@@ -88,7 +89,8 @@ static std::string fmtF(double d, int digits) {
   return b;
 }
 
-// The text in the value type's canonical form; false when it doesn't read as one.
+// The text in the value type's canonical form; false when it doesn't read as one (a whole number
+// out of the type's range included).
 static bool canonical(int vt, const std::string& s, std::string& out) {
   char* end = nullptr;
   const char* c = s.c_str();
@@ -99,20 +101,26 @@ static bool canonical(int vt, const std::string& s, std::string& out) {
     return true;
   }
   if (s.empty()) return false;
+  long long n = 0;
+  unsigned long long u = 0;
+  bool fits = true;
+  errno = 0;
   switch (vt) {
-    case eInt8: out = std::to_string((int8_t)strtoll(c, &end, 10)); break;
-    case eUInt8: out = std::to_string((uint8_t)strtoull(c, &end, 10)); break;
-    case eInt16: out = std::to_string((int16_t)strtoll(c, &end, 10)); break;
-    case eUInt16: out = std::to_string((uint16_t)strtoull(c, &end, 10)); break;
-    case eInt32: out = std::to_string((int32_t)strtoll(c, &end, 10)); break;
-    case eUInt32: out = std::to_string((uint32_t)strtoull(c, &end, 10)); break;
+    case eInt8: out = std::to_string((int8_t)(n = strtoll(c, &end, 10))); fits = n == (int8_t)n; break;
+    case eUInt8: out = std::to_string((uint8_t)(u = strtoull(c, &end, 10))); fits = u == (uint8_t)u; break;
+    case eInt16: out = std::to_string((int16_t)(n = strtoll(c, &end, 10))); fits = n == (int16_t)n; break;
+    case eUInt16: out = std::to_string((uint16_t)(u = strtoull(c, &end, 10))); fits = u == (uint16_t)u; break;
+    case eInt32: out = std::to_string((int32_t)(n = strtoll(c, &end, 10))); fits = n == (int32_t)n; break;
+    case eUInt32: out = std::to_string((uint32_t)(u = strtoull(c, &end, 10))); fits = u == (uint32_t)u; break;
     case eInt64: out = std::to_string((long long)strtoll(c, &end, 10)); break;
     case eUInt64: out = std::to_string((unsigned long long)strtoull(c, &end, 10)); break;
     case eFloat: out = fmtF((float)strtod(c, &end), 9); break;
     case eDouble: out = fmtF(strtod(c, &end), 17); break;
     default: return false;
   }
-  return end && *end == 0;
+  bool isUnsigned = vt == eUInt8 || vt == eUInt16 || vt == eUInt32 || vt == eUInt64;
+  if (vt != eFloat && vt != eDouble && (errno == ERANGE || (isUnsigned && s.find('-') != std::string::npos))) fits = false;
+  return end && *end == 0 && fits;
 }
 
 static bool typed(Obj* v, int vt) { return v && v->num("vt") == vt; }

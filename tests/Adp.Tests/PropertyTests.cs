@@ -128,6 +128,11 @@ public class PropertyTests {
     Assert.Equal("2.5", data.get());
     data.set("1e3");
     Assert.Equal("1000", data.get());
+    var small = level.createProperty("floors", VT.eUInt8).value().data();
+    small.set("200");
+    small.set("256");
+    small.set("-1");
+    Assert.Equal("200", small.get());
     Assert.Null(level.findProperty("height").value().toArray());
     Assert.Throws<ArgumentException>(() => level.createProperty("height", VT.eInt32));
     Assert.Throws<ArgumentException>(() => level.createProperty("", VT.eInt32));
