@@ -102,9 +102,14 @@ API Obj* CSharp_IDesignPackageLoadingService_loadPackage(Obj*, Obj* pLocator, Ob
 }
 
 // ---- the package --------------------------------------------------------------------------------
-API void CSharp_IDesignPackage_save(Obj* pkg, Obj* pLocator) { writeToLocator(pLocator, savePackage(pkg)); }
+// An unloaded package has no content to write: saving it would empty the file.
+API void CSharp_IDesignPackage_save(Obj* pkg, Obj* pLocator) {
+  if (pkg->attr("~unloaded") != "1") writeToLocator(pLocator, savePackage(pkg));
+}
 
+// Writes the package back to its own file, which a read-only package leaves alone.
 API void CSharp_IDesignPackage_update(Obj* pkg) {
+  if (pkg->attr("~unloaded") == "1" || !(pkg->num("~caps") & 1)) return;
   Obj f("packagefile");
   f.attrs["filename"] = pkg->attr("~file");
   writeToLocator(&f, savePackage(pkg));
@@ -114,11 +119,14 @@ API void CSharp_IDesignPackage_unload(Obj* pkg) {
   lockPackageFile(pkg, false);
   while (!pkg->kids.empty()) destroyObj(pkg->kids.back());   // parked: wrappers may still hold them
   pkg->links.clear();
+  pkg->attrs["~unloaded"] = "1";
 }
 
 API void CSharp_IDesignPackage_load(Obj* pkg) {
   std::vector<unsigned char> data;
-  if (readFileBytes(pkg->attr("~file"), data) && loadPackageBytes(pkg, data)) lockPackageFile(pkg, true);
+  if (!readFileBytes(pkg->attr("~file"), data) || !loadPackageBytes(pkg, data)) return;
+  pkg->attrs.erase("~unloaded");
+  lockPackageFile(pkg, true);
 }
 
 API long long CSharp_IDesignPackage_resourceMemoryThreshold(Obj* pkg, long long n) {

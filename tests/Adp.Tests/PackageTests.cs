@@ -73,12 +73,17 @@ public class PackageTests {
 
     package.unload();
     Assert.Equal(0, Count(package.enumerateComponents()));
+    package.update();
     package.load();
     Assert.Equal(3, Count(package.enumerateComponents()));
 
     package.createComponent("Cellar", "Floor");
     package.update();
     Assert.NotNull(Load(path).findComponentByName("Cellar", "Floor"));
+    var readOnly = opczip_Services.Broker().requestLoadingService().loadPackage(new PackageFile(path), opczip_Services.CreatePackageSemantics(0));
+    readOnly.findComponentByName("Cellar", "Floor").createProperty("depth", IDesignProperty.teValueType.eDouble);
+    readOnly.update();
+    Assert.Null(Load(path).findComponentByName("Cellar", "Floor").findProperty("depth"));
 
     package.resourceMemoryThreshold(4096);
     Assert.Equal(4096, package.resourceMemoryThreshold(8192));
