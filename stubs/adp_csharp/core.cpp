@@ -335,6 +335,7 @@ bool writeToLocator(Obj* loc, const std::vector<unsigned char>& data) {
   auto& b = loc->parent->parent->bytes;
   b.resize(std::min<size_t>(loc->parent->num("~wpos"), b.size()));
   b.insert(b.end(), data.begin(), data.end());
+  loc->parent->attrs["~wpos"] = std::to_string(b.size());   // later writes follow the package
   return true;
 }
 

@@ -16,6 +16,7 @@ public class FileTests {
     var inner = Broker.requestStorageService().createPackage(new PackageStream(stream), PackageTests.Writable());
     inner.createComponent("Level 1", "Floor");
     inner.save(new PackageStream(stream));
+    stream.toWriteStream().write("END!"u8.ToArray(), 4);
     outer.save(new PackageFile(path));
 
     var loading = Broker.requestLoadingService();
