@@ -8,25 +8,26 @@ static Obj* resourceOf(Obj* o) {
   return o && (o->kind == "resource" || o->kind == "entity") ? o : nullptr;
 }
 
-// A new stream: open for reading and writing, both positions at 0.
+// A new stream: open for reading (~ropen) and writing (~wopen), both positions at 0.
 static Obj* stream(Obj* res) {
   if (!resourceOf(res)) return nullptr;
   Obj* s = temp(res, "datastream");
   s->attrs["~rpos"] = "0";
   s->attrs["~wpos"] = "0";
-  s->attrs["~open"] = "1";
+  s->attrs["~ropen"] = "1";
+  s->attrs["~wopen"] = "1";
   return s;
 }
 
 static std::vector<unsigned char>& data(Obj* s) { return s->parent->bytes; }
-static bool isOpen(Obj* s) { return s->attr("~open") == "1"; }
+static bool isOpen(Obj* s, const char* key) { return s->attr(key) == "1"; }
 static void setPos(Obj* s, const char* key, unsigned long long p) { s->attrs[key] = std::to_string(p); }
 static unsigned long long pos(Obj* s, const char* key) {
   return std::min<unsigned long long>(strtoull(s->attr(key, "0").c_str(), nullptr, 10), data(s).size());
 }
 
 static unsigned readBytes(Obj* s, unsigned char* buf, unsigned n) {
-  if (!buf || !isOpen(s)) return 0;
+  if (!buf || !isOpen(s, "~ropen")) return 0;
   unsigned long long at = pos(s, "~rpos");
   unsigned got = (unsigned)std::min<unsigned long long>(n, data(s).size() - at);
   std::copy(data(s).begin() + at, data(s).begin() + at + got, buf);
@@ -35,7 +36,7 @@ static unsigned readBytes(Obj* s, unsigned char* buf, unsigned n) {
 }
 
 static unsigned writeBytes(Obj* s, const unsigned char* buf, unsigned n) {
-  if (!buf || !isOpen(s)) return 0;
+  if (!buf || !isOpen(s, "~wopen")) return 0;
   auto& d = data(s);
   unsigned long long at = pos(s, "~wpos");
   if (d.size() < at + n) d.resize(at + n);
@@ -51,12 +52,12 @@ static unsigned long long place(Obj* s, const char* key, long long off, int orig
   return (unsigned long long)std::max(0LL, std::min(p, (long long)data(s).size()));
 }
 
-static BOOL setOpen(Obj* s, bool open) {
-  s->attrs["~open"] = open ? "1" : "0";
+static BOOL setOpen(Obj* s, const char* key, bool open) {
+  s->attrs[key] = open ? "1" : "0";
   return 1;
 }
 
-static bool available(Obj* s) { return isOpen(s) && pos(s, "~rpos") < data(s).size(); }
+static bool available(Obj* s) { return isOpen(s, "~ropen") && pos(s, "~rpos") < data(s).size(); }
 
 // ---- the resource's side ------------------------------------------------------------------------
 API Obj* CSharp_IDesignResource_createDataReader__SWIG_0(Obj* r, unsigned) { return stream(r); }
@@ -74,8 +75,8 @@ API unsigned long long CSharp_IDesignResource_length(Obj* r) { return r->bytes.s
 
 // ---- readers ------------------------------------------------------------------------------------
 #define READER(X) \
-  API BOOL CSharp_##X##_openForRead(Obj* s) { return setOpen(s, true); } \
-  API BOOL CSharp_##X##_closeForRead(Obj* s) { return setOpen(s, false); } \
+  API BOOL CSharp_##X##_openForRead(Obj* s) { return setOpen(s, "~ropen", true); } \
+  API BOOL CSharp_##X##_closeForRead(Obj* s) { return setOpen(s, "~ropen", false); } \
   API BOOL CSharp_##X##_availableToRead(Obj* s) { return available(s); } \
   API unsigned CSharp_##X##_read(Obj* s, unsigned char* buf, unsigned n) { return readBytes(s, buf, n); } \
   API BOOL CSharp_##X##_fill(Obj* s, unsigned char* buf, unsigned n) { return readBytes(s, buf, n) == n; }
@@ -98,8 +99,8 @@ DELETE(IDataReader)
 DELETE(IDataReadStream)
 DELETE(IDataStream)
 
-API BOOL CSharp_IDataStream_open(Obj* s) { return setOpen(s, true); }
-API BOOL CSharp_IDataStream_close(Obj* s) { return setOpen(s, false); }
+API BOOL CSharp_IDataStream_open(Obj* s) { return setOpen(s, "~ropen", true) && setOpen(s, "~wopen", true); }
+API BOOL CSharp_IDataStream_close(Obj* s) { return setOpen(s, "~ropen", false) && setOpen(s, "~wopen", false); }
 API BOOL CSharp_IDataStream_truncate(Obj* s) {
   data(s).clear();
   setPos(s, "~rpos", 0);
@@ -110,9 +111,9 @@ API Obj* CSharp_IDataStream_toWriteStream(Obj* s) { return s; }
 
 // ---- writers ------------------------------------------------------------------------------------
 #define WRITER(X, WRITE) \
-  API BOOL CSharp_##X##_openForWrite(Obj* s) { return setOpen(s, true); } \
-  API BOOL CSharp_##X##_closeForWrite(Obj* s) { return setOpen(s, false); } \
-  API BOOL CSharp_##X##_availableToWrite(Obj* s) { return isOpen(s); } \
+  API BOOL CSharp_##X##_openForWrite(Obj* s) { return setOpen(s, "~wopen", true); } \
+  API BOOL CSharp_##X##_closeForWrite(Obj* s) { return setOpen(s, "~wopen", false); } \
+  API BOOL CSharp_##X##_availableToWrite(Obj* s) { return isOpen(s, "~wopen"); } \
   API unsigned CSharp_##X##_##WRITE(Obj* s, const unsigned char* buf, unsigned n) { return writeBytes(s, buf, n); } \
   API BOOL CSharp_##X##_commit(Obj* s, const unsigned char* buf, unsigned n) { return writeBytes(s, buf, n) == n; }
 

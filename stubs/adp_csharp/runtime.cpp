@@ -663,10 +663,10 @@ struct Cursor {
 };
 }
 
-static bool isStream(Obj* s) { return s && s->kind == "datastream" && s->parent && s->attr("~open") != "0"; }
+static bool isStream(Obj* s, const char* open) { return s && s->kind == "datastream" && s->parent && s->attr(open) != "0"; }
 
 API BOOL CSharp_IDataServices_write(Obj* pWriter, Obj* pId) {
-  if (!isStream(pWriter) || !isTag(pId)) return false;
+  if (!isStream(pWriter, "~wopen") || !isTag(pId)) return false;
   std::vector<unsigned char> body;
   put(body, pId->type);
   put(body, pId->name);
@@ -693,7 +693,7 @@ API BOOL CSharp_IDataServices_write(Obj* pWriter, Obj* pId) {
 // The next record read makes its item again under its name; null when malformed or the name is
 // taken (the record is read all the same).
 API Obj* CSharp_IDataServices_read(Obj* pRT, Obj* pReader) {
-  if (!isRt(pRT) || !isStream(pReader)) return nullptr;
+  if (!isRt(pRT) || !isStream(pReader, "~ropen")) return nullptr;
   auto& d = pReader->parent->bytes;
   Cursor c{d, std::min((size_t)pReader->num("~rpos"), d.size()), d.size()};
   if (c.end - c.at < 8 || memcmp(&d[c.at], kMagic, 4) != 0) return nullptr;

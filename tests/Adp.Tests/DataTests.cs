@@ -83,7 +83,9 @@ public class DataTests {
     Assert.Equal(5ul, output.wseek(0, teStreamPosition.eEnd));
     Assert.Equal(3ul, output.wfind(-2, teStreamPosition.eCurrent));
     Assert.Equal(1ul, output.wseek(1, teStreamPosition.eBegin));
+    Assert.True(stream.closeForRead());
     Assert.Equal(2u, output.write(new byte[] { (byte)'B', (byte)'C' }, 2));
+    Assert.True(stream.openForRead());
     Assert.Equal(4ul, output.wseek(1, teStreamPosition.eCurrent));
     Assert.True(output.commit(new byte[] { (byte)'!', (byte)'?' }, 2));
     var text = new byte[6];
