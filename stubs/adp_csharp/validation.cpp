@@ -87,7 +87,7 @@ struct Walker {
     uint64_t count = get16(&f[eocd + 10]), cdSize = get32(&f[eocd + 12]), cd = get32(&f[eocd + 16]);
     uint64_t end = eocd + 22 + get16(&f[eocd + 20]);
     live.push_back({eocd, std::min<uint64_t>(end, n)});
-    if (cd == 0xffffffff && eocd >= 20 && get32(&f[eocd - 20]) == 0x07064b50) {
+    if ((cd == 0xffffffff || count == 0xffff) && eocd >= 20 && get32(&f[eocd - 20]) == 0x07064b50) {
       uint64_t e64 = get64(&f[eocd - 12]);
       if (e64 + 56 > eocd - 20 || get32(&f[e64]) != 0x06064b50) { fault(eCorruptedZipArchive); return; }
       zip64 = true;

@@ -40,6 +40,7 @@ static bool inflateRaw(const unsigned char* in, size_t n, size_t size, std::vect
 }
 
 std::vector<unsigned char> zipBuild(const std::vector<ZipEntry>& entries, bool zip64) {
+  zip64 = zip64 || entries.size() >= 0xffff;   // the end record counts entries in 16 bits
   std::vector<unsigned char> out, central;
   for (const ZipEntry& e : entries) {
     uint32_t crc = crc32(0, e.data.data(), e.data.size());
@@ -129,7 +130,7 @@ bool zipParse(const std::vector<unsigned char>& f, std::vector<ZipEntry>& out) {
     if (get32(&f[i]) == 0x06054b50) { eocd = i; break; }
   if (eocd == std::string::npos) return false;
   uint64_t count = get16(&f[eocd + 10]), cd = get32(&f[eocd + 16]);
-  if (cd == 0xffffffff && eocd >= 20 && get32(&f[eocd - 20]) == 0x07064b50) {
+  if ((cd == 0xffffffff || count == 0xffff) && eocd >= 20 && get32(&f[eocd - 20]) == 0x07064b50) {
     uint64_t e64 = get64(&f[eocd - 12]);
     if (e64 + 56 > f.size() || get32(&f[e64]) != 0x06064b50) return false;
     count = get64(&f[e64 + 32]);

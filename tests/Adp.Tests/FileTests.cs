@@ -148,6 +148,22 @@ public class FileTests {
     Assert.Equal(0.0, opczip_Services.DeadSpaceRatio(loaded));
     File.AppendAllText(path, new string('x', bytes.Length));
     Assert.Equal(0.5, opczip_Services.DeadSpaceRatio(loaded), 6);
+
+    // 65,535 entries or more need ZIP64's end record, asked for or not.
+    string many = PackageTests.TempPath("many.adp");
+    var large = PackageTests.Create(many);
+    var store = large.createComponent("Archive", "Store").toDesignFolder();
+    for (int i = 0; i < 66; i++) {
+      var folder = store.createFolder("f" + i);
+      for (int j = 0; j < 1000; j++) {
+        var resource = folder.createResource("r" + j, "text/plain");
+        resource.setCompressionMode(IDesignAsset.teCompressionMode.eNone);
+        resource.createDataWriter().commit(new byte[] { 42 }, 1);
+      }
+    }
+    large.save(new PackageFile(many));
+    var last = PackageTests.Load(many).findComponentByName("Archive", "Store").toDesignFolder().findFolderByName("f65").findResourceByName("r999");
+    Assert.Equal(1ul, last.length());
   }
 
   [Fact]
