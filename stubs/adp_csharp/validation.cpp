@@ -54,6 +54,13 @@ static void zip64Sizes(const unsigned char* x, unsigned xlen, uint64_t& usize, u
   }
 }
 
+// Whether an extra field holds a ZIP64 record: its entry's data descriptor then has 8-byte sizes.
+static bool hasZip64(const unsigned char* x, unsigned xlen) {
+  for (unsigned i = 0; i + 4 <= xlen; i += 4 + get16(x + i + 2))
+    if (get16(x + i) == 1) return true;
+  return false;
+}
+
 struct Walker {
   const std::vector<unsigned char>& f;
   bool firstOnly, structure, data;
@@ -129,7 +136,7 @@ struct Walker {
     if (at + csize > n) return fault(eCorruptedZipArchive);
     csizes[off] = csize;
     uint64_t stop = at + csize;
-    if (flags & 8) stop += (stop + 4 <= n && get32(&f[stop]) == 0x08074b50 ? 4 : 0) + (zip64 ? 20 : 12);
+    if (flags & 8) stop += (stop + 4 <= n && get32(&f[stop]) == 0x08074b50 ? 4 : 0) + (hasZip64(l + 30 + lnlen, lxlen) ? 20 : 12);
     live.push_back({off, std::min<uint64_t>(stop, n)});
     if (get16(l + 4) != version && fault(eLocalCentralVersionMismatch, structure)) return true;
     if (get16(l + 6) != flags && fault(eLocalCentralBitflagMismatch, structure)) return true;
@@ -182,6 +189,7 @@ API BOOL CSharp_ValidationService_RepairZipFile(Obj* pLocator) {
     if (p + 30 + nlen + xlen > n) break;
     zip64Sizes(&f[p + 30 + nlen], xlen, usize, csize, nullptr);
     w.zip64 |= csize == 0xffffffff;
+    bool wide = hasZip64(&f[p + 30 + nlen], xlen);
     if (flags & 8) {
       auto known = w.csizes.find(p);
       if (known == w.csizes.end()) break;
@@ -196,7 +204,7 @@ API BOOL CSharp_ValidationService_RepairZipFile(Obj* pLocator) {
     else inflateAll(&f[at], csize, e.data);
     entries.push_back(std::move(e));
     p = at + csize;
-    if (flags & 8) p += (p + 4 <= n && get32(&f[p]) == 0x08074b50 ? 4 : 0) + (w.zip64 ? 20 : 12);
+    if (flags & 8) p += (p + 4 <= n && get32(&f[p]) == 0x08074b50 ? 4 : 0) + (wide ? 20 : 12);
   }
   if (entries.empty()) return false;
   return writeToLocator(pLocator, zipBuild(entries, w.zip64));

@@ -95,6 +95,18 @@ public class ValidationTests {
     char[] kept = plain.ToCharArray();
     kept[plain.Length / 2] ^= (char)0x55;
     Assert.Contains(new string(kept), System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(flipped)));
+
+    // Written to a stream: data descriptors, the first entry's with ZIP64 sizes.
+    string streamed = PackageTests.TempPath("streamed.zip");
+    var python = Process.Start(new ProcessStartInfo("python3", new[] { "-c", "import sys, zipfile\n" +
+        "class Out:\n  def __init__(self, f): self.f = f\n  def write(self, b): return self.f.write(b)\n  def flush(self): self.f.flush()\n" +
+        "with zipfile.ZipFile(Out(open(sys.argv[1], 'wb')), 'w') as z:\n" +
+        "  for name, wide in (('a.txt', True), ('b.txt', False), ('c.txt', False)):\n" +
+        "    with z.open(name, 'w', force_zip64=wide) as e: e.write(b'text')\n", streamed }));
+    python.WaitForExit();
+    Assert.True(ValidationService.RepairZipFile(new PackageFile(streamed)));
+    using var repaired = System.IO.Compression.ZipFile.OpenRead(streamed);
+    Assert.Equal(3, repaired.Entries.Count);
   }
 
   // A plain ZIP of one file, deflated by `python3 -m zipfile -c`, or stored.
