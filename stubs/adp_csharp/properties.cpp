@@ -351,6 +351,7 @@ API Obj* CSharp_IDesignPropertyTable_enumerateBaseProperties(Obj* t) {
 }
 API Obj* CSharp_IDesignPropertyTable_baseTable__SWIG_0(Obj* t) { return linkOf(t, "base"); }
 API void CSharp_IDesignPropertyTable_baseTable__SWIG_1(Obj* t, Obj* base) {
+  if (base && packageOf(base) != packageOf(t)) return;   // links are saved by GUID within one package
   int n = 0;
   for (Obj* s = base; s && n++ < 64; s = linkOf(s, "base"))
     if (s == t) return;  // no cycles

@@ -168,6 +168,8 @@ public class PropertyTests {
     Assert.Equal("oak", common.findProperty("finish").value().data().get());
     common.baseTable(kitchen);
     Assert.Null(common.baseTable());
+    common.baseTable(Level("other.adp").createPropertyTable("elsewhere"));
+    Assert.Null(common.baseTable());
     Assert.Null(kitchen.findProperty("size"));
   }
 
