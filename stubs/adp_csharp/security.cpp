@@ -139,9 +139,8 @@ static int keyLength(int cipher, const EVP_CIPHER* c) {
   return cipher == kRC2_40 || cipher == kRC4_40 ? 5 : EVP_CIPHER_key_length(c);
 }
 
-// An asset unprotected for this session only keeps its stored form in a temp of kind "stored"
-// (bytes, protection attributes and the key), which its package saves in place of the plain bytes:
-// the current bytes protected again with that key (storedBytes, core.cpp).
+// An asset unprotected for this session only keeps its protection attributes and key in a temp of
+// kind "stored"; its package saves the current bytes protected again with them (storedBytes, core.cpp).
 static void dropStored(Obj* asset) {
   auto& t = asset->temps;
   auto it = std::find_if(t.begin(), t.end(), [](Obj* o) { return o->kind == "stored"; });
@@ -184,7 +183,6 @@ static void unprotect(Obj* asset, const unsigned char* password, bool persistent
   if (!crypt(c, key, unhex(asset->attr("iv")), false, asset->bytes, out)) return;
   if (!persistent) {
     Obj* stored = temp(asset, "stored");
-    stored->bytes = asset->bytes;
     stored->attrs = asset->attrs;
     stored->attrs["~key"] = hex(key.data(), key.size());
   }
